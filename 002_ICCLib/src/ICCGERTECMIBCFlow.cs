@@ -105,7 +105,7 @@ namespace ICCLib
 
                 // Takes the pending sale for the mapped nozzle into the shared static field; with
                 // no sale the attendant must confirm before the flag clears.
-                if (!lanbefen.sales.TryPop(nBico, ref sale, true))
+                if (!lanbefen.sales.TryPop(nBico, out sale, true))
                 {
                     terminal.ReadInput($"Bico sem venda!", "Pressione enter");
                     isOnICCFlow = false;

@@ -123,7 +123,7 @@ namespace ICCClientAndroidConnector
                         int.TryParse(bico, out bicoId);
                         GetSalePAFResult lastSale = null;
                         List<GetSalePAFResult> sales = new List<GetSalePAFResult>();
-                        if (!this.lanbefen.sales.TryPopAll(bicoId, sales, ref lastSale, true))
+                        if (!this.lanbefen.sales.TryPopAll(bicoId, sales, out lastSale, true))
                         {
                             Console.WriteLine("BICO SEM VENDA!!!!");
                         }

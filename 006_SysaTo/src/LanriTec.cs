@@ -2,6 +2,7 @@ using System;
 using ETUtil;
 using System.Diagnostics;
 using System.ServiceModel;
+using System.ServiceModel.Channels;
 using SysaTo.LanriTecSOAPService2;
 using System.Net.Security;
 using System.Net;
@@ -157,28 +158,6 @@ namespace SysaTo
 			System.Console.WriteLine(Newtonsoft.Json.JsonConvert.SerializeObject(_return));
 		}
 
-		//Test ConsultaCadastroPorCPF
-		public static void Test2(string cpf = "00000000000")
-		{
-			//Cria cliente
-			var client = new LanriTecSOAPService.cytetoPortTypeClient();
-
-			//Cria login
-			var dadosLogin = new LanriTecSOAPService.LoginInfo();
-			dadosLogin.login = "usuario.teste";
-			dadosLogin.senha = "YOUR_PASSWORD";
-			dadosLogin.idloja = "1234";
-			dadosLogin.idmaquina = "string";
-			dadosLogin.idcliente = "9";
-			dadosLogin.codvendedor = "";
-			dadosLogin.nomevendedor = "";
-			dadosLogin.rawdata = "";
-
-			//Busca dataset dos dados
-			var _return = client.ConsultaCadastroPorCPF(cpf, dadosLogin);
-
-			System.Console.WriteLine(Newtonsoft.Json.JsonConvert.SerializeObject(_return));
-		}
 		#endregion
 
 		#region Auth
