@@ -74,6 +74,12 @@ namespace ICCClient
 
         public FormMain() {
             InitializeComponent();
+            tabPageVenda.Controls.Add(iccSaleWizardPanel1);
+            iccSaleWizardPanel1.mainform = this;
+            iccmiatSettingsPanel1.SetInstance("xml");
+            iccmiatSettingsPanel2.SetInstance("txt");
+            iccmiatSettingsPanel3.SetInstance("txtclientes");
+            iccmiatSettingsPanel4.SetInstance("nfe");
 
             webBrowserTicketDeOferta.ScriptErrorsSuppressed = true;
         }

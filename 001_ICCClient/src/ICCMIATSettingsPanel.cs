@@ -1,4 +1,3 @@
-using ICCClient.Modules;
 using ICCLib;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
