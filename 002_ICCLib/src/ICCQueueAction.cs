@@ -31,7 +31,7 @@ namespace ICCLib
         public void Execute(ICCQueueItem queueitem)
         {
             // The ten-digit random prefix lowers the chance of name clashes in todir. With todir
-            // empty, the target becomes a path rooted at the drive.
+            // empty, the target is in the working directory.
             Random rand = new Random();
             switch (type)
             {
@@ -47,7 +47,7 @@ namespace ICCLib
                         string workingDir = fileInfo.DirectoryName;
                         string fileName = fileInfo.Name;
                         string randomFileName = $"{rand.Next().ToString("D10")}_{fileName}";
-                        string destFileName = $@"{todir}\{randomFileName}";
+                        string destFileName = Path.Combine(todir, randomFileName);
                         File.Move(queueitem.FilePath, destFileName);
                     }
                     break;
@@ -58,7 +58,7 @@ namespace ICCLib
                         string workingDir = fileInfo.DirectoryName;
                         string fileName = fileInfo.Name;
                         string randomFileName = $"{rand.Next().ToString("D10")}_{fileName}";
-                        string destFileName = $@"{todir}\{randomFileName}";
+                        string destFileName = Path.Combine(todir, randomFileName);
                         File.Copy(queueitem.FilePath, destFileName);
                     }
                     break;

@@ -1,6 +1,9 @@
 -- STAND-IN for the point-of-sale program's MySQL database, not its real schema: only the tables
 -- and columns that SaleDBConnector.LinkerDBMonitor reads, with the database and user of
 -- Config\Modules\midb.json. Load: mysql -u root < stubs/pdv/pdv.sql
+-- MySql.Data 6.9 cannot read the NULL collation ids MariaDB 10.10+ lists; this compatibility
+-- mode (lost when the server restarts) makes MariaDB list ids it can read.
+SET GLOBAL old_mode = 'UTF8_IS_UTF8MB3,NO_NULL_COLLATION_IDS';
 CREATE DATABASE IF NOT EXISTS pdv;
 CREATE USER IF NOT EXISTS 'icc'@'localhost' IDENTIFIED BY 'icc';
 CREATE USER IF NOT EXISTS 'icc'@'127.0.0.1' IDENTIFIED BY 'icc';
