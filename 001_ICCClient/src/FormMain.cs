@@ -199,6 +199,12 @@ namespace ICCClient
                     ETUtil.ObjectUtil.dir_data_json_ticket_big = (string)data["settings"]["dir_data_json_ticket_big"];
                 }
 
+                ETUtil.ObjectUtil.ativatoten = false;
+                if (data.ContainsKey("settings") && data["settings"] != null && data["settings"]["ativatoten"] != null)
+                {
+                    ETUtil.ObjectUtil.ativatoten = (bool)data["settings"]["ativatoten"];
+                }
+
                 //Decimal Precision
                 ETUtil.ObjectUtil.decimalprecision = 3;
                 if (data.ContainsKey("settings") && data["settings"] != null && data["settings"]["decimalprecision"] != null)
@@ -616,6 +622,7 @@ namespace ICCClient
         }
 
         private void buttonPrintTicketDeOferta_Click(object sender, EventArgs e) {
+            webBrowserTicketDeOferta.Print();
         }
 
         /// <summary>

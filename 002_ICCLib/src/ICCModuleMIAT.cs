@@ -134,47 +134,8 @@ namespace ICCLib
                 linkermonitor.Stop();
             }
             this.monitors.Clear();
-            
 
-            StreamReader sr = new StreamReader(this.extendedConfigPath);
-            string jsonconfig = sr.ReadToEnd();
-            sr.Close();
-            
-            this.extendedConfig = JsonConvert.DeserializeObject<JObject>(jsonconfig);
-
-            
-
-            foreach (var inst in (JObject)this.extendedConfig["instances"])
-            {
-                JObject instconfig = (JObject)inst.Value;
-                if (!instconfig.ContainsKey("enabled") || !(bool)instconfig["enabled"]) continue;
-
-                ICCQueueAction postaction = new ICCQueueAction();
-                
-                if (
-                    instconfig.ContainsKey("parameters") && instconfig["parameters"] != null 
-                    && ((JObject)instconfig["parameters"]).ContainsKey("post") && instconfig["parameters"]["post"] != null
-                    && ((JObject)instconfig["parameters"]["post"]).ContainsKey("action") && instconfig["parameters"]["post"]["action"] != null
-                )
-                {
-                    EventLogHelper.LogEvent(33333, EventLogEntryType.Information, JsonConvert.SerializeObject(instconfig));
-                    postaction.type = ((JObject)instconfig["parameters"]["post"]["action"]).ContainsKey("type") ? (string)instconfig["parameters"]["post"]["action"]["type"] : "none";
-                    postaction.todir = ((JObject)instconfig["parameters"]["post"]["action"]).ContainsKey("todir") ? (string)instconfig["parameters"]["post"]["action"]["todir"] : "";
-                }
-                else
-                {
-                    EventLogHelper.LogEvent(44444, EventLogEntryType.Information, JsonConvert.SerializeObject(instconfig));
-                    postaction.type = "none";
-                    postaction.todir = "";
-                }
-
-                // This path passes null instead of an onerror action, so reloaded monitors receive
-                // none even when one is configured.
-                LinkerMonitor linkermonitor = new LinkerMonitor((JObject)instconfig, inst.Key, notifyIcon, postaction, null);
-                this.monitors.Add(linkermonitor);
-                linkermonitor.Start();
-            }
-
+            Load();
         }
 
         /// <summary>
