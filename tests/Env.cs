@@ -10,6 +10,7 @@ using SysaTo;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
+[assembly: TestCollectionOrderer(typeof(Tests.ReloadLast))]
 
 namespace Tests
 {
@@ -105,6 +106,22 @@ namespace Tests
         public static void Call(object target, string name, params object[] args)
         {
             target.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).Invoke(target, args);
+        }
+    }
+}
+
+namespace Tests
+{
+    /// <summary>
+    /// Runs the collection that reloads every module (settings "Aplicar") and rebuilds FormMain
+    /// last, after the tests that use the modules as loaded at start.
+    /// </summary>
+    public class ReloadLast : Xunit.v3.ITestCollectionOrderer
+    {
+        public System.Collections.Generic.IReadOnlyCollection<TTestCollection> OrderTestCollections<TTestCollection>(System.Collections.Generic.IReadOnlyCollection<TTestCollection> testCollections)
+            where TTestCollection : notnull, Xunit.Sdk.ITestCollection
+        {
+            return System.Linq.Enumerable.ToArray(System.Linq.Enumerable.OrderBy(testCollections, c => c.TestCollectionDisplayName.Contains("Reload") ? c.TestCollectionDisplayName : ""));
         }
     }
 }

@@ -25,13 +25,52 @@ namespace Tests
         }
 
         [Fact]
-        public void TextSaleIsSentAndMoved()
+        public void TextSaleIsSentMovedAndReversed()
         {
             var form = Env.Form;
             Env.Register("52998224725", "8001", "Ana");
             Drop("txt", "T-100.txt", "V;8001;2026-12-14;10:00:00;42.50;DINHEIRO\nI;1;GASOLINA;5.000;8.50\n");
             Assert.True(Moved("processados", "T-100.txt"));
             Assert.Equal(42, Env.Stub.sales["T-100"].points);
+
+            Drop("estorno", "T-100.txt", "estorno T-100");
+            Assert.True(Env.WaitFor(() => Env.Stub.sales["T-100"].reversed));
+            Assert.Equal(0, Env.Stub.points["8001"]);
+        }
+
+        [Fact]
+        public void XmlSaleIsSentWithItsCard()
+        {
+            var form = Env.Form;
+            Env.Register("39053344705", "8002", "Bruno");
+            Drop("xml", "X-200.xml", "<?xml version=\"1.0\" encoding=\"utf-8\"?><venda><id_venda>X-200</id_venda><cupom>200</cupom>" +
+                "<data>2026-12-14</data><hora>11:00:00</hora><cartao>8002</cartao><valortotal>30.00</valortotal><formapagamento>CARTAO</formapagamento>" +
+                "<items><item><id_item>1</id_item><codigoproduto>7</codigoproduto><produto>OLEO</produto><quantidade>1</quantidade><valor>30.00</valor></item></items></venda>");
+            Assert.True(Moved("processados", "X-200.xml"));
+            Assert.Equal(30, Env.Stub.sales["X-200"].points);
+            Assert.Equal("OLEO", Env.Stub.sales["X-200"].venda.itens[0].produto);
+        }
+
+        [Fact]
+        public void NFeIsSentOnTheBuyersCpf()
+        {
+            var form = Env.Form;
+            Env.Register("98765432100", "98765432100", "Clara");
+            Drop("nfe", "N-300.xml", "<?xml version=\"1.0\" encoding=\"utf-8\"?><nfeProc xmlns=\"http://www.portalfiscal.inf.br/nfe\"><NFe><infNFe Id=\"NFe1\">" +
+                "<ide><nNF>300</nNF><dhEmi>2026-12-14T12:00:00-03:00</dhEmi></ide><dest><CPF>98765432100</CPF></dest>" +
+                "<det nItem=\"1\"><prod><cProd>9</cProd><xProd>CAFE</xProd><qCom>2.0000</qCom><vUnCom>6.00</vUnCom><vProd>12.00</vProd></prod></det>" +
+                "<total><ICMSTot><vNF>12.00</vNF></ICMSTot></total></infNFe></NFe></nfeProc>");
+            Assert.True(Moved("processados", "N-300.xml"));
+            Assert.Equal(12, Env.Stub.sales["300"].points);
+            Assert.Equal("2026-12-14 12:00:00", Env.Stub.sales["300"].venda.datahora);
+        }
+
+        [Fact]
+        public void FileTheServiceRefusesRunsTheErrorAction()
+        {
+            var form = Env.Form;
+            Drop("estorno", "NAO-EXISTE.txt", "estorno NAO-EXISTE");
+            Assert.True(Moved("erros", "NAO-EXISTE.txt"));
         }
     }
 }

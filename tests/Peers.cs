@@ -25,7 +25,9 @@ namespace Tests
                 listener = new TcpListener(IPAddress.Loopback, 1771);
                 listener.Start();
             }
-            if (client == null)
+            // The controller connects again after a reload: the newest connection is the one read.
+            Env.WaitFor(() => client != null || listener.Pending());
+            while (listener.Pending())
                 client = listener.AcceptTcpClient();
             byte[] bytes = Encoding.ASCII.GetBytes(record + "\n");
             client.GetStream().Write(bytes, 0, bytes.Length);

@@ -1,0 +1,152 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using ICCClient;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The MIAT settings tab: "Aplicar" saves the panels to miat.json and reloads every module,
+    /// so it runs after the tests that use the modules as loaded at start.
+    /// </summary>
+    public class Reload1SettingsTests
+    {
+        public Reload1SettingsTests() { Env.Init(); }
+
+        [Fact]
+        public void AplicarSavesTheEditedInstanceAndTheReloadedMonitorsKeepTheirErrorAction()
+        {
+            var form = Env.Form;
+            string path = Path.Combine(Env.Bin, "Config", "Modules", "miat.json");
+            string original = File.ReadAllText(path);
+            Directory.CreateDirectory(Path.Combine("Linker", "txt2"));
+            var panel = Env.Field<ICCMIATSettingsPanel>(form, "iccmiatSettingsPanel2");
+            try
+            {
+                Env.OnUI(() =>
+                {
+                    Assert.Equal("Linker/txt", Env.Field<TextBox>(panel, "textBoxDiretorioDeMonitoracao").Text);
+                    Env.Field<TextBox>(panel, "textBoxDiretorioDeMonitoracao").Text = "Linker/txt2";
+                    Env.Field<NumericUpDown>(panel, "numericUpDownPeriod").Value = 1000;
+                    Env.Field<CheckBox>(panel, "checkBoxNotificationNewFileFound").Checked = false;
+                    Env.Call(form, "buttonAplicarERecarregar_Click", null, EventArgs.Empty);
+                });
+                JObject txt = (JObject)JObject.Parse(File.ReadAllText(path))["instances"]["txt"];
+                Assert.Equal("Linker/txt2", (string)txt["parameters"]["search"]["dir"]);
+                Assert.Equal(1000, (int)txt["parameters"]["period"]);
+                Assert.False((bool)txt["parameters"]["notifications"]["events"]["file-found"]["balloon"]);
+                Assert.Equal("*.txt", (string)txt["parameters"]["search"]["wildcard"]);
+                Assert.Equal("Linker/erros", (string)txt["parameters"]["onerror"]["action"]["todir"]);
+
+                Env.OnUI(() =>
+                {
+                    Env.Field<TextBox>(panel, "textBoxDiretorioDeMonitoracao").Text = "outro";
+                    Env.Call(panel, "buttonRestaurar_Click", null, EventArgs.Empty);
+                    Assert.Equal("Linker/txt2", Env.Field<TextBox>(panel, "textBoxDiretorioDeMonitoracao").Text);
+                });
+
+                File.WriteAllText(Path.Combine("Linker", "txt2", "SEM-V.txt"), "I;1;GASOLINA;1;1.00\n");
+                Assert.True(Env.WaitFor(() => Directory.GetFiles(Path.Combine("Linker", "erros")).Any(f => f.EndsWith("_SEM-V.txt"))));
+            }
+            finally
+            {
+                File.WriteAllText(path, original);
+            }
+        }
+    }
+
+    /// <summary>
+    /// The modes of config.json, each in a FormMain of its own (modules off), and the Gerar
+    /// Ticket screen of the ticket modes.
+    /// </summary>
+    public class Reload2ModesTests
+    {
+        public Reload2ModesTests() { Env.Init(); }
+
+        private static FormMain Start()
+        {
+            FormMain form = null;
+            Thread ui = new Thread(() =>
+            {
+                form = new FormMain();
+                Application.Run(form);
+            });
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.IsBackground = true;
+            ui.Start();
+            Assert.True(Env.WaitFor(() => form != null && form.queue != null));
+            Thread.Sleep(500);
+            return form;
+        }
+
+        /// <summary>
+        /// Whether the button itself was hidden (Mono's own flag), whatever its hidden window.
+        /// </summary>
+        private static bool Hidden(FormMain form, string button)
+        {
+            Button control = Env.Field<Button>(form, button);
+            return !(bool)typeof(Control).GetField("is_visible", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(control);
+        }
+
+        private static string[] Tabs(FormMain form)
+        {
+            string[] tabs = null;
+            form.Invoke(new Action(() => tabs = Env.Field<TabControl>(form, "tabControl1").TabPages.Cast<TabPage>().Select(t => t.Text).ToArray()));
+            return tabs;
+        }
+
+        [Fact]
+        public void EachModeKeepsItsTabsAndGerarTicketFindsTheTicket()
+        {
+            Env.Register("44455566619", "9301", "Fabio");
+            string config = Path.Combine(Env.Bin, "Config");
+            string general = File.ReadAllText(Path.Combine(config, "config.json"));
+            string icclib = File.ReadAllText(Path.Combine(config, "config_icclib.json"));
+            try
+            {
+                JObject nomodules = JObject.Parse(icclib);
+                foreach (JProperty module in ((JObject)nomodules["modules"]).Properties())
+                    module.Value["enabled"] = false;
+                File.WriteAllText(Path.Combine(config, "config_icclib.json"), nomodules.ToString());
+
+                File.WriteAllText(Path.Combine(config, "config.json"), "{ \"mode\": \"normal\", \"botaoSair\": \"False\" }");
+                FormMain normal = Start();
+                Assert.Equal(new[] { "MIAT", "MIBC", "Venda", "Ticket/Saldo", "Sobre", "Configurações" }, Tabs(normal));
+                Assert.True(Hidden(normal, "buttonSair"));
+                normal.Invoke(new Action(normal.Close));
+
+                File.WriteAllText(Path.Combine(config, "config.json"), "{ \"mode\": \"outro\" }");
+                FormMain other = Start();
+                Assert.Equal(7, Tabs(other).Length);
+                Assert.False(Hidden(other, "buttonSair"));
+                other.Invoke(new Action(other.Close));
+
+                File.WriteAllText(Path.Combine(config, "config.json"), "{ \"mode\": \"gerarticketoferta\", \"botaoSair\": \"True\" }");
+                FormMain ticket = Start();
+                Assert.Equal(new[] { "Gerar Ticket" }, Tabs(ticket));
+                Assert.Equal(new System.Drawing.Size(668, 160), ticket.Size);
+                ticket.Invoke(new Action(() =>
+                {
+                    Env.Field<TextBox>(ticket, "textBoxBuscarTicketCpf").Text = "44455566619";
+                    Env.Call(ticket, "ButtonGerarTicketCpf_Click", null, EventArgs.Empty);
+                }));
+                Assert.True(Env.WaitFor(() => Env.Field<string>(ticket, "myUrl").EndsWith("/ticket?cpf=44455566619")));
+                ticket.Invoke(new Action(() => ticket.getTicketDeOfertaCPF("")));
+                Assert.EndsWith("/ticket?cpf=44455566619", Env.Field<string>(ticket, "myUrl"));
+                ticket.Invoke(new Action(() => ticket.getTicketDeOfertaCPF("00000000191")));
+                Assert.Equal("", Env.Field<string>(ticket, "myUrl"));
+                ticket.Invoke(new Action(ticket.Close));
+            }
+            finally
+            {
+                File.WriteAllText(Path.Combine(config, "config.json"), general);
+                File.WriteAllText(Path.Combine(config, "config_icclib.json"), icclib);
+            }
+        }
+    }
+}
