@@ -13,4 +13,4 @@ mono stubs/fidelidade/bin/Debug/FidelidadeStub.exe 8085 &
 stub=$!
 trap 'kill $stub 2>/dev/null' EXIT
 cd run
-xvfb-run -a mono ../001_ICCClient/bin/Debug/ICCClient.exe
+xvfb-run -a -s "-screen 0 1280x1024x24" mono ../001_ICCClient/bin/Debug/ICCClient.exe
