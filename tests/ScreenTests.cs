@@ -61,6 +61,8 @@ namespace Tests
             Env.OnUI(() => form.Hide());
             Env.OnUI(() => Env.Call(form, "notifyIconIntegrador_MouseClick", null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
             Assert.True(Env.WaitFor(() => form.Visible));
+            System.Threading.Thread.Sleep(1500);
+            Assert.True(form.Visible);
             Env.OnUI(() => Env.Field<Button>(form, "buttonFechar").PerformClick());
             Assert.False(form.Visible);
         }

@@ -101,6 +101,11 @@ namespace ICCClient
             // handle exists; a missing or malformed config file throws from inside this delegate.
             this.BeginInvoke(new MethodInvoker(delegate {
 
+                // Mono raises Load again when the window comes back after its handle was recreated
+                // (ShowInTaskbar below recreates it): the start-up work runs only once.
+                if (queue != null)
+                    return;
+
                 StreamReader geral_file = new StreamReader(string.Format("{0}\\Config\\config.json", Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location)));
                 String json_geral = geral_file.ReadToEnd();
                 geral_file.Close();
