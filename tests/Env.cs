@@ -37,6 +37,9 @@ namespace Tests
                 Directory.CreateDirectory(Path.Combine(run, "Linker", dir));
             Environment.CurrentDirectory = run;
             Directory.CreateDirectory(work);
+            // A sale left in the main queue's store by a previous run, for FormMain to send at start.
+            File.WriteAllText(Path.Combine(work, "work.queue.main.json"),
+                "[{\"format\":\"xml/venda\",\"FilePath\":null,\"Source\":\"<venda><id_venda>Q-1</id_venda><cartao></cartao><valortotal>5.00</valortotal><items /></venda>\"}]");
             Stub = new FidelidadeServer(8085);
             Stub.Start();
         }

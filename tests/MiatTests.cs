@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using ICCLib;
 using Xunit;
 
 namespace Tests
@@ -63,6 +64,31 @@ namespace Tests
             Assert.True(Moved("processados", "N-300.xml"));
             Assert.Equal(12, Env.Stub.sales["300"].points);
             Assert.Equal("2026-12-14 12:00:00", Env.Stub.sales["300"].venda.datahora);
+        }
+
+        [Fact]
+        public void PendingItemOfTheQueueStoreIsSentAtStart()
+        {
+            var form = Env.Form;
+            Assert.True(Env.WaitFor(() => Env.Stub.sales.ContainsKey("Q-1")));
+        }
+
+        [Fact]
+        public void QueueSuspendsProducersAtItsLengthAndResumes()
+        {
+            var queue = new ICCQueue("suspend", null, 2, 1);
+            queue.EnqueueStr("txt/estornodevenda", null, "S-1", "1", null);
+            queue.EnqueueStr("txt/estornodevenda", null, "S-2", "2", null);
+            var producer = new System.Threading.Thread(() => queue.EnqueueStr("txt/estornodevenda", null, "S-3", "3", null));
+            producer.Start();
+            System.Threading.Thread.Sleep(1500);
+            Assert.True(queue.isSuspended);
+            Assert.Equal(2, queue.Size());
+
+            Assert.True(queue.TryDequeue(out ICCQueueItem item));
+            Assert.True(Env.WaitFor(() => queue.Size() == 2));
+            Assert.False(queue.isSuspended);
+            Assert.True(producer.Join(5000));
         }
 
         [Fact]
