@@ -92,7 +92,7 @@ namespace FidelidadeStub
             catch (Exception e)
             {
                 context.Response.StatusCode = 500;
-                body = Envelope($"<s:Fault><faultcode>s:Server</faultcode><faultstring>{SecurityElementEscape(e.Message)}</faultstring></s:Fault>");
+                body = Envelope($"<s:Fault><faultcode>s:Server</faultcode><faultstring>{System.Security.SecurityElement.Escape(e.Message)}</faultstring></s:Fault>");
             }
             byte[] bytes = Encoding.UTF8.GetBytes(body);
             context.Response.ContentType = contenttype;
@@ -166,11 +166,6 @@ namespace FidelidadeStub
         protected static string Envelope(string body)
         {
             return $"<s:Envelope xmlns:s=\"http://schemas.xmlsoap.org/soap/envelope/\"><s:Body>{body}</s:Body></s:Envelope>";
-        }
-
-        protected static string SecurityElementEscape(string text)
-        {
-            return System.Security.SecurityElement.Escape(text);
         }
 
         protected acao_cadastro FindByCard(string cartao)
