@@ -7,6 +7,7 @@ using SysaTo.LanriTecSOAPService2;
 using System.Net.Security;
 using System.Net;
 using System.Security.Cryptography.X509Certificates;
+using System.Threading;
 
 namespace SysaTo
 {
@@ -193,6 +194,11 @@ namespace SysaTo
 		//Buscar dados do consumidor
 		public acao BuscaConsumidor(string fase, DadosBusca opcoesbuscaconsumidor)
 		{
+			// Mono posts the HTTP continuations of a call to the caller's SynchronizationContext.
+			// FormMain looks consumers up on the WinForms thread, where the next call would wait
+			// on that same thread until the one-hour timeout, so the call runs without one.
+			SynchronizationContext context = SynchronizationContext.Current;
+			SynchronizationContext.SetSynchronizationContext(null);
 			try
 			{
 				// Sends whatever Login last stored. Before any Login call, that is null.
@@ -204,6 +210,10 @@ namespace SysaTo
 				// check for null. The other calls below let exceptions reach the caller.
 				EventLogHelper.LogEvent(3100, EventLogEntryType.Error, string.Format("Erro ao buscar Consumidor no BUNKER: {0}\r\n{1}", ex.Message, ex.StackTrace));
 				return null;
+			}
+			finally
+			{
+				SynchronizationContext.SetSynchronizationContext(context);
 			}
 		}
 
