@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using FidelidadeStub;
 using ICCClient;
 using ICCLib;
+using MySql.Data.MySqlClient;
 using SysaTo;
 using Xunit;
 
@@ -40,6 +41,13 @@ namespace Tests
             // A sale left in the main queue's store by a previous run, for FormMain to send at start.
             File.WriteAllText(Path.Combine(work, "work.queue.main.json"),
                 "[{\"format\":\"xml/venda\",\"FilePath\":null,\"Source\":\"<venda><id_venda>Q-1</id_venda><cartao></cartao><valortotal>5.00</valortotal><items /></venda>\"}]");
+            // Sales an earlier run left in the point-of-sale stand-in (stubs/pdv) would reach the
+            // program's own MIDB monitor at start.
+            using (var connection = new MySqlConnection("server=127.0.0.1;user id=icc;password=icc;database=pdv"))
+            {
+                connection.Open();
+                new MySqlCommand("DELETE FROM clientes; DELETE FROM orcament; DELETE FROM cesta_entrega;", connection).ExecuteNonQuery();
+            }
             Stub = new FidelidadeServer(8085);
             Stub.Start();
         }
@@ -90,7 +98,7 @@ namespace Tests
                     ui.SetApartmentState(ApartmentState.STA);
                     ui.IsBackground = true;
                     ui.Start();
-                    Assert.True(WaitFor(() => form != null && ICCModule.modules.ContainsKey("miat") && form.queue != null));
+                    Assert.True(WaitFor(() => form != null && ICCModule.modules.ContainsKey("midb") && form.queue != null));
                 }
                 return form;
             }
