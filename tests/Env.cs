@@ -43,16 +43,21 @@ namespace Tests
                 "[{\"format\":\"xml/venda\",\"FilePath\":null,\"Source\":\"<venda><id_venda>Q-1</id_venda><cartao></cartao><valortotal>5.00</valortotal><items /></venda>\"}]");
             // Sales an earlier run left in the point-of-sale stand-in (stubs/pdv) would reach the
             // program's own MIDB monitor at start.
-            using (var connection = new MySqlConnection("server=127.0.0.1;user id=icc;password=icc;database=pdv"))
-            {
-                connection.Open();
-                new MySqlCommand("DELETE FROM clientes; DELETE FROM orcament; DELETE FROM cesta_entrega;", connection).ExecuteNonQuery();
-            }
+            ClearPdv();
             Stub = new FidelidadeServer(8085);
             Stub.Start();
         }
 
         public static void Init() { }
+
+        public static void ClearPdv()
+        {
+            using (var connection = new MySqlConnection("server=127.0.0.1;user id=icc;password=icc;database=pdv"))
+            {
+                connection.Open();
+                new MySqlCommand("DELETE FROM clientes; DELETE FROM orcament; DELETE FROM cesta_entrega;", connection).ExecuteNonQuery();
+            }
+        }
 
         public static LanriTec Bunker(int port = 8085)
         {

@@ -34,7 +34,7 @@ namespace Tests
             // each test sees only the monitor it starts.
             Assert.True(Env.WaitFor(() => midb.monitor.thread != null));
             midb.monitor.Abort();
-            Sql("DELETE FROM clientes; DELETE FROM orcament; DELETE FROM cesta_entrega;");
+            Env.ClearPdv();
         }
 
         public void Dispose()
