@@ -1,5 +1,7 @@
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
+using ICCClient;
 using ICCLib;
 using Xunit;
 
@@ -89,6 +91,30 @@ namespace Tests
             Assert.True(Env.WaitFor(() => queue.Size() == 2));
             Assert.False(queue.isSuspended);
             Assert.True(producer.Join(5000));
+        }
+
+        [Fact]
+        public void OpenVendaTabShowsTheServicesAnswer()
+        {
+            var form = Env.Form;
+            var panel = Env.Field<ICCSaleWizardPanel>(form, "iccSaleWizardPanel1");
+            Env.OnUI(() => { form.DoShow(); Env.Field<TabControl>(form, "tabControl1").SelectedIndex = 2; });
+            try
+            {
+                Assert.True(panel.IsHandleCreated);
+                Drop("txt", "W-400.txt", "V;;2026-12-14;10:00:00;9.90;DINHEIRO\nI;1;AGUA;1;9.90\n");
+                Assert.True(Env.WaitFor(() =>
+                {
+                    string text = null;
+                    Env.OnUI(() => text = Env.Field<Label>(panel, "labelItem").Text + "|" + Env.Field<TextBox>(panel, "textBoxResult").Text);
+                    return text.StartsWith("[txt/arquivodevenda] W-400|(0) VENDA AVULSA OK");
+                }));
+                Assert.True(Moved("processados", "W-400.txt"));
+            }
+            finally
+            {
+                Env.OnUI(form.Hide);
+            }
         }
 
         [Fact]

@@ -64,7 +64,7 @@ namespace ICCClient
 
         protected void ShowStatus(string item, string result)
         {
-            if (IsHandleCreated)
+            if (InvokeRequired)
                 BeginInvoke(new MethodInvoker(delegate { ShowStatus(item, result); }));
             else
             {
