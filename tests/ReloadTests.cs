@@ -1,6 +1,8 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using ICCClient;
@@ -61,12 +63,30 @@ namespace Tests
     }
 
     /// <summary>
-    /// The modes of config.json, each in a FormMain of its own (modules off), and the Gerar
-    /// Ticket screen of the ticket modes.
+    /// The modes of config.json, each in a FormMain of its own (modules off), the Gerar Ticket
+    /// screen of the ticket modes, and the window as the X server shows it.
     /// </summary>
-    public class Reload2ModesTests
+    public class Reload2ModesTests : IDisposable
     {
-        public Reload2ModesTests() { Env.Init(); }
+        private readonly string config = Path.Combine(Env.Bin, "Config");
+        private readonly string general, icclib;
+
+        public Reload2ModesTests()
+        {
+            Env.Init();
+            general = File.ReadAllText(Path.Combine(config, "config.json"));
+            icclib = File.ReadAllText(Path.Combine(config, "config_icclib.json"));
+            JObject nomodules = JObject.Parse(icclib);
+            foreach (JProperty module in ((JObject)nomodules["modules"]).Properties())
+                module.Value["enabled"] = false;
+            File.WriteAllText(Path.Combine(config, "config_icclib.json"), nomodules.ToString());
+        }
+
+        public void Dispose()
+        {
+            File.WriteAllText(Path.Combine(config, "config.json"), general);
+            File.WriteAllText(Path.Combine(config, "config_icclib.json"), icclib);
+        }
 
         private static FormMain Start()
         {
@@ -104,49 +124,73 @@ namespace Tests
         public void EachModeKeepsItsTabsAndGerarTicketFindsTheTicket()
         {
             Env.Register("44455566619", "9301", "Fabio");
-            string config = Path.Combine(Env.Bin, "Config");
-            string general = File.ReadAllText(Path.Combine(config, "config.json"));
-            string icclib = File.ReadAllText(Path.Combine(config, "config_icclib.json"));
-            try
+            File.WriteAllText(Path.Combine(config, "config.json"), "{ \"mode\": \"normal\", \"botaoSair\": \"False\" }");
+            FormMain normal = Start();
+            Assert.Equal(new[] { "MIAT", "MIBC", "Venda", "Ticket/Saldo", "Sobre", "Configurações" }, Tabs(normal));
+            Assert.True(Hidden(normal, "buttonSair"));
+            normal.Invoke(new Action(normal.Close));
+
+            File.WriteAllText(Path.Combine(config, "config.json"), "{ \"mode\": \"outro\" }");
+            FormMain other = Start();
+            Assert.Equal(7, Tabs(other).Length);
+            Assert.False(Hidden(other, "buttonSair"));
+            other.Invoke(new Action(other.Close));
+
+            File.WriteAllText(Path.Combine(config, "config.json"), "{ \"mode\": \"gerarticketoferta\", \"botaoSair\": \"True\" }");
+            FormMain ticket = Start();
+            Assert.Equal(new[] { "Gerar Ticket" }, Tabs(ticket));
+            Assert.Equal(new System.Drawing.Size(668, 160), ticket.Size);
+            ticket.Invoke(new Action(() =>
             {
-                JObject nomodules = JObject.Parse(icclib);
-                foreach (JProperty module in ((JObject)nomodules["modules"]).Properties())
-                    module.Value["enabled"] = false;
-                File.WriteAllText(Path.Combine(config, "config_icclib.json"), nomodules.ToString());
+                Env.Field<TextBox>(ticket, "textBoxBuscarTicketCpf").Text = "44455566619";
+                Env.Call(ticket, "ButtonGerarTicketCpf_Click", null, EventArgs.Empty);
+            }));
+            Assert.True(Env.WaitFor(() => Env.Field<string>(ticket, "myUrl").EndsWith("/ticket?cpf=44455566619")));
+            ticket.Invoke(new Action(() => ticket.getTicketDeOfertaCPF("")));
+            Assert.EndsWith("/ticket?cpf=44455566619", Env.Field<string>(ticket, "myUrl"));
+            ticket.Invoke(new Action(() => ticket.getTicketDeOfertaCPF("00000000191")));
+            Assert.Equal("", Env.Field<string>(ticket, "myUrl"));
+            ticket.Invoke(new Action(ticket.Close));
+        }
 
-                File.WriteAllText(Path.Combine(config, "config.json"), "{ \"mode\": \"normal\", \"botaoSair\": \"False\" }");
-                FormMain normal = Start();
-                Assert.Equal(new[] { "MIAT", "MIBC", "Venda", "Ticket/Saldo", "Sobre", "Configurações" }, Tabs(normal));
-                Assert.True(Hidden(normal, "buttonSair"));
-                normal.Invoke(new Action(normal.Close));
+        [DllImport("libX11")]
+        private static extern IntPtr XOpenDisplay(IntPtr name);
+        [DllImport("libX11")]
+        private static extern IntPtr XDefaultRootWindow(IntPtr display);
+        [DllImport("libX11")]
+        private static extern bool XTranslateCoordinates(IntPtr display, IntPtr src, IntPtr dest, int x, int y, out int destx, out int desty, out IntPtr child);
+        [DllImport("libX11")]
+        private static extern int XCloseDisplay(IntPtr display);
 
-                File.WriteAllText(Path.Combine(config, "config.json"), "{ \"mode\": \"outro\" }");
-                FormMain other = Start();
-                Assert.Equal(7, Tabs(other).Length);
-                Assert.False(Hidden(other, "buttonSair"));
-                other.Invoke(new Action(other.Close));
+        /// <summary>
+        /// Whether the X server shows the control's own window at its centre, not another or none.
+        /// </summary>
+        private static bool Shown(Control control)
+        {
+            Point point = Point.Empty;
+            control.Invoke(new Action(() => point = control.PointToScreen(new Point(control.Width / 2, control.Height / 2))));
+            IntPtr display = XOpenDisplay(IntPtr.Zero), root = XDefaultRootWindow(display), window = root, child;
+            while (XTranslateCoordinates(display, root, window, point.X, point.Y, out int x, out int y, out child) && child != IntPtr.Zero)
+                window = child;
+            XCloseDisplay(display);
+            Control shown = null;
+            control.Invoke(new Action(() => shown = Control.FromChildHandle(window)));
+            return shown == control;
+        }
 
-                File.WriteAllText(Path.Combine(config, "config.json"), "{ \"mode\": \"gerarticketoferta\", \"botaoSair\": \"True\" }");
-                FormMain ticket = Start();
-                Assert.Equal(new[] { "Gerar Ticket" }, Tabs(ticket));
-                Assert.Equal(new System.Drawing.Size(668, 160), ticket.Size);
-                ticket.Invoke(new Action(() =>
-                {
-                    Env.Field<TextBox>(ticket, "textBoxBuscarTicketCpf").Text = "44455566619";
-                    Env.Call(ticket, "ButtonGerarTicketCpf_Click", null, EventArgs.Empty);
-                }));
-                Assert.True(Env.WaitFor(() => Env.Field<string>(ticket, "myUrl").EndsWith("/ticket?cpf=44455566619")));
-                ticket.Invoke(new Action(() => ticket.getTicketDeOfertaCPF("")));
-                Assert.EndsWith("/ticket?cpf=44455566619", Env.Field<string>(ticket, "myUrl"));
-                ticket.Invoke(new Action(() => ticket.getTicketDeOfertaCPF("00000000191")));
-                Assert.Equal("", Env.Field<string>(ticket, "myUrl"));
-                ticket.Invoke(new Action(ticket.Close));
-            }
-            finally
-            {
-                File.WriteAllText(Path.Combine(config, "config.json"), general);
-                File.WriteAllText(Path.Combine(config, "config_icclib.json"), icclib);
-            }
+        [Fact]
+        public void WindowStartsHiddenAndOnceShownSwitchesToTheXmlInstance()
+        {
+            FormMain form = Start();
+            var txt = Env.Field<TextBox>(Env.Field<ICCMIATSettingsPanel>(form, "iccmiatSettingsPanel2"), "textBoxDiretorioDeMonitoracao");
+            var xml = Env.Field<TextBox>(Env.Field<ICCMIATSettingsPanel>(form, "iccmiatSettingsPanel1"), "textBoxDiretorioDeMonitoracao");
+            Assert.False(Shown(txt));
+            form.Invoke(new Action(form.DoShow));
+            Assert.True(Env.WaitFor(() => Shown(txt), 5000));
+            form.Invoke(new Action(() => Env.Field<TabControl>(form, "tabControlConfigMIAT").SelectedTab = Env.Field<TabPage>(form, "tabPageMIATConfigXML")));
+            Assert.True(Env.WaitFor(() => Shown(xml), 5000));
+            Assert.Equal("Linker/xml", xml.Text);
+            form.Invoke(new Action(form.Close));
         }
     }
 }

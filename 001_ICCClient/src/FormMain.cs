@@ -80,6 +80,8 @@ namespace ICCClient
             iccmiatSettingsPanel2.SetInstance("txt");
             iccmiatSettingsPanel3.SetInstance("txtclientes");
             iccmiatSettingsPanel4.SetInstance("nfe");
+            // Set before the handle exists: changing it later recreates the handle.
+            ShowInTaskbar = false;
 
             webBrowserTicketDeOferta.ScriptErrorsSuppressed = true;
         }
@@ -100,11 +102,6 @@ namespace ICCClient
             // The start-up work is posted with BeginInvoke so it runs after Load returns and the
             // handle exists; a missing or malformed config file throws from inside this delegate.
             this.BeginInvoke(new MethodInvoker(delegate {
-
-                // Mono raises Load again when the window comes back after its handle was recreated
-                // (ShowInTaskbar below recreates it): the start-up work runs only once.
-                if (queue != null)
-                    return;
 
                 StreamReader geral_file = new StreamReader(string.Format("{0}\\Config\\config.json", Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location)));
                 String json_geral = geral_file.ReadToEnd();
@@ -244,8 +241,6 @@ namespace ICCClient
                 notifyIconIntegrador.BalloonTipText = "Clique no ícone para interagir com o integrador.";
                 notifyIconIntegrador.ContextMenuStrip = this.contextMenuStrip1;
 
-                ShowInTaskbar = true;
-                
                 // The form starts hidden and is reached through the tray icon; the balloon tells
                 // the user where to click.
                 this.Visible = false;
@@ -272,7 +267,6 @@ namespace ICCClient
                 // The wizard gets the queue only after the modules are loaded.
                 iccSaleWizardPanel1.queue = queue;
 
-                this.ShowInTaskbar = false;
                 setPositionBottomRight();
 
                 this.Hide();
