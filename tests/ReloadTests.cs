@@ -140,6 +140,8 @@ namespace Tests
             FormMain ticket = Start();
             Assert.Equal(new[] { "Gerar Ticket" }, Tabs(ticket));
             Assert.Equal(new System.Drawing.Size(668, 160), ticket.Size);
+            ticket.Invoke(new Action(ticket.DoShow));
+            Assert.True(Env.WaitFor(() => Shown(Env.Field<TextBox>(ticket, "textBoxBuscarTicketCpf")), 5000));
             ticket.Invoke(new Action(() =>
             {
                 Env.Field<TextBox>(ticket, "textBoxBuscarTicketCpf").Text = "44455566619";

@@ -144,6 +144,8 @@ namespace ICCClient
                             tabControl1.Controls.Remove(tabPageConfiguracoesMIBC);
                             tabControl1.Controls.Remove(tabPageTicketDeOferta);
                             tabControl1.Controls.Remove(tabPageVenda);
+                            // Under Mono the page left after removing the selected one stays hidden.
+                            tabPageGerarTicket.Show();
 
                             tabControl1.Size = new System.Drawing.Size(644, 175);
                             this.Size = new System.Drawing.Size(668, 160);
