@@ -59,7 +59,7 @@ namespace Tests
         public void AttendantSendsASaleWithoutLoyalty()
         {
             Concentrator.Feed(Concentrator.Record(0, DateTime.Now, "T-SFID"));
-            Pending(0, "T-SFID");
+            Pending(0, "T-SFID").NomeDoProduto = "GASOLINA & ADITIVO";
             using (var terminal = new Terminal())
             {
                 Assert.True(terminal.Sees("Bico: "));
@@ -70,6 +70,7 @@ namespace Tests
                 Assert.True(terminal.Sees("* VENDA REGISTRADA *"));
                 terminal.Type("\n");
                 Assert.Equal(0, Env.Stub.sales["T-SFID"].points);
+                Assert.Equal("GASOLINA & ADITIVO", Env.Stub.sales["T-SFID"].venda.itens[0].produto);
                 Assert.True(terminal.Sees("Bico: "));
             }
         }
@@ -136,7 +137,7 @@ namespace Tests
         public void AndroidClientTakesAndReturnsANozzlesSales()
         {
             Concentrator.Feed(Concentrator.Record(1, DateTime.Now, "A-1"));
-            Pending(1, "A-1");
+            Pending(1, "A-1").NomeDoProduto = "ÁLCOOL";
             using (var android = new AndroidClient(4545))
             {
                 Assert.Equal("input-bico", (string)android.Receive()["type"]);
@@ -149,13 +150,13 @@ namespace Tests
                 Assert.Equal("usuario.teste", (string)received["bunker"]["login"]);
                 var sales = JsonConvert.DeserializeObject<List<GetSalePAFResult>>((string)received["parameters"]);
                 Assert.Equal("A-1", sales.Single().idpdv);
+                Assert.Equal("ÁLCOOL", sales.Single().NomeDoProduto);
                 Assert.False(mibc.lanbefen.sales.TryPeekStack(1, out GetSalePAFResult none));
                 android.Answer(new { data = "ok" });
 
                 Assert.Equal("input-bico", (string)android.Receive()["type"]);
                 android.Answer(new { data = "voltar", raws = JsonConvert.SerializeObject(sales) });
-                Pending(1, "A-1");
-                Assert.Equal("GASOLINA COMUM", sales.Single().NomeDoProduto);
+                Assert.Equal("GASOLINA COMUM", Pending(1, "A-1").NomeDoProduto);
             }
             Assert.True(mibc.lanbefen.sales.TryPop(1, out GetSalePAFResult sale));
         }

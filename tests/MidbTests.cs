@@ -76,8 +76,9 @@ namespace Tests
             Start(new Device());
             Thread.Sleep(1500);
             Sql("INSERT INTO clientes (cpf, nome, sexo, dtcadastro, telefone2, email, apagado) VALUES ('13579246828', 'Beatriz', 'F', NOW(), '3333-4444', 'b@x', 'N');" +
-                "INSERT INTO clientes (cpf, nome, sexo, dtcadastro, apagado) VALUES ('13579246820', 'Invalido', 'M', NOW(), 'N');");
-            Assert.True(Env.WaitFor(() => Env.Stub.consumers.ContainsKey("13579246828")));
+                "INSERT INTO clientes (cpf, nome, sexo, dtcadastro, apagado) VALUES ('13579246820', 'Invalido', 'M', NOW(), 'N');" +
+                "INSERT INTO clientes (cpf, nome, sexo, dtcadastro, apagado) VALUES ('86420975310', 'Caio', 'M', NOW(), 'N');");
+            Assert.True(Env.WaitFor(() => Env.Stub.consumers.ContainsKey("13579246828") && Env.Stub.consumers.ContainsKey("86420975310")));
             var consumer = Env.Stub.consumers["13579246828"];
             Assert.Equal("13579246828", consumer.cartao);
             Assert.Equal("3333-4444", consumer.telcelular);

@@ -99,22 +99,22 @@ namespace Tests
     public class AndroidClient : IDisposable
     {
         private readonly TcpClient client;
-        private readonly StreamReader reader;
 
         public AndroidClient(int port)
         {
             client = new TcpClient("127.0.0.1", port);
-            reader = new StreamReader(client.GetStream(), Encoding.ASCII);
         }
 
         public JObject Receive()
         {
-            int size = int.Parse(reader.ReadLine());
-            char[] buf = new char[size];
+            string size = "";
+            for (int b = client.GetStream().ReadByte(); b != '\n'; b = client.GetStream().ReadByte())
+                size += (char)b;
+            byte[] buf = new byte[int.Parse(size)];
             int read = 0;
-            while (read < size)
-                read += reader.Read(buf, read, size - read);
-            return JObject.Parse(new string(buf));
+            while (read < buf.Length)
+                read += client.GetStream().Read(buf, read, buf.Length - read);
+            return JObject.Parse(Encoding.UTF8.GetString(buf));
         }
 
         public void Answer(object answer)

@@ -52,6 +52,13 @@ namespace Tests
                     Assert.Equal("Linker/txt2", Env.Field<TextBox>(panel, "textBoxDiretorioDeMonitoracao").Text);
                 });
 
+                var mibc = (ICCLib.ICCModuleMIBC)ICCLib.ICCModule.modules["mibc"];
+                using (var android = new AndroidClient(4545))
+                {
+                    Assert.Equal("input-bico", (string)android.Receive()["type"]);
+                    Assert.Single(mibc.icaserver.terminals);
+                }
+
                 File.WriteAllText(Path.Combine("Linker", "txt2", "SEM-V.txt"), "I;1;GASOLINA;1;1.00\n");
                 Assert.True(Env.WaitFor(() => Directory.GetFiles(Path.Combine("Linker", "erros")).Any(f => f.EndsWith("_SEM-V.txt"))));
             }

@@ -484,9 +484,7 @@ namespace ICCClient
                     panel1.Hide();
                     urlticketdeofertaloaded = false;
                 } else {
-                    // This branch loads the page into webBrowserTicketDeOferta even though the
-                    // check above is for the "Gerar Ticket" tab.
-                    webBrowserTicketDeOferta.Url = new Uri(urlticketdeoferta + "&print=no");
+                    webBrowserTicketOferta.Url = new Uri(urlticketdeoferta + "&print=no");
                     urlticketdeofertaloaded = true;
                 }
             } else {
@@ -627,15 +625,15 @@ namespace ICCClient
         }
 
         /// <summary>
-        /// DocumentCompleted fires for every finished load, including "about:blank" and any frames,
-        /// so each such load sends a print job unless totem mode is active.
+        /// DocumentCompleted fires for every finished load, including any frames, so each such
+        /// load sends a print job unless totem mode is active; the blank page is not printed.
         /// </summary>
         private void webBrowserTicketDeOferta_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e) {
             bool ativatoten = ETUtil.ObjectUtil.ativatoten;
 
             // In totem mode the page is only displayed; printing happens only in the
             // ticket-of-offers mode.
-            if (!ativatoten)
+            if (!ativatoten && e.Url.ToString() != "about:blank")
             {
                 try{
                     webBrowserTicketDeOferta.Print();
@@ -797,15 +795,16 @@ namespace ICCClient
         }
 
         /// <summary>
-        /// Runs on every completed load of webBrowserTicketOferta; after printing it waits 15
-        /// seconds without blocking the UI thread before shrinking the form back to the compact
-        /// 668x160 search layout.
+        /// Runs on every completed load of webBrowserTicketOferta; it prints once per ticket asked
+        /// for, then waits 15 seconds without blocking the UI thread before shrinking the form back
+        /// to the compact 668x160 search layout.
         /// </summary>
         private async void printTicketDeOferta_Print(object sender, WebBrowserDocumentCompletedEventArgs e) {
 
                 if(!myUrl.Equals(""))
                 {
                     webBrowserTicketOferta.Print();
+                    myUrl = "";
 
                        // The await lets the message loop keep running so the print job can
                        // proceed; a synchronous sleep here would freeze the form.

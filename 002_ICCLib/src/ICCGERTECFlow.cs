@@ -83,10 +83,10 @@ namespace ICCLib
             ovenda.cartao = buscacpf.acao_A_cadastro.cartao  ;
         }
         /// <summary>
-        /// Keeps reading a CPF while asking is true. The parameters asking, onlysave and opt2 are
-        /// copies, so changes made here stay inside this method.
+        /// Keeps reading a CPF while asking is true. The parameters asking and opt2 are copies, so
+        /// changes made here stay inside this method; onlysave tells the caller to register.
         /// </summary>
-        public void ValidaCpf(string cpf ,  bool asking , bool onlysave ,   int opt2 ,  ValroDor.GERTECMT720 terminal ,   SysaTo.LanriTecSOAPService2.venda ovenda)
+        public void ValidaCpf(string cpf ,  bool asking , ref bool onlysave ,   int opt2 ,  ValroDor.GERTECMT720 terminal ,   SysaTo.LanriTecSOAPService2.venda ovenda)
         {
            
             string command = "cpf";
@@ -141,11 +141,9 @@ namespace ICCLib
                          else
                          {
                             
-                            // This branch is also reached when acao_A_cadastro is null, and
-                            // reading nome then throws.
-                            string nomeCliente = buscacpf.acao_A_cadastro.nome;
+                            string nomeCliente = buscacpf.acao_A_cadastro?.nome;
                         // ler opcao para caso nao , voltar ao menu principal , caso sim ira para cadastro de cliente
-                         opt2 = terminal.ReadOptionFromTwoWithText("CLI:" + buscacpf.acao_A_cadastro.nome , "cadastrar", "voltar");
+                         opt2 = terminal.ReadOptionFromTwoWithText("CLI:" + nomeCliente , "cadastrar", "voltar");
                                 if (opt2 == 1)
                                 {
                                     TxtLog.Debug(String.Format("cpf{0}", cpf));
@@ -164,7 +162,7 @@ namespace ICCLib
         /// <summary>
         /// Same loop as ValidaCpf but keyed by card, with no format check on the input.
         /// </summary>
-        public void ValidaCartao (string cartao , bool asking  , bool onlysave ,  int opt2 ,  ValroDor.GERTECMT720 terminal , SysaTo.LanriTecSOAPService2.venda ovenda )
+        public void ValidaCartao (string cartao , bool asking  , ref bool onlysave ,  int opt2 ,  ValroDor.GERTECMT720 terminal , SysaTo.LanriTecSOAPService2.venda ovenda )
         {
             
             
@@ -196,7 +194,7 @@ namespace ICCLib
                     }
                     else
                     {
-                        string nomecliente = buscacartao.acao_A_cadastro.nome;
+                        string nomecliente = buscacartao.acao_A_cadastro?.nome ?? "";
                         // A record without a name is shown as "cartao nao cadastrado".
                         if (nomecliente.Equals(""))
                         {
@@ -317,12 +315,13 @@ namespace ICCLib
                 if (buscacpf.acao_A_cadastro == null || buscacpf.acao_A_cadastro.cartao == "" || buscacpf.acao_A_cadastro.cartao == null)
                 {
                     
-                terminal.DisplayText("CLI:" + buscacpf.acao_A_cadastro.nome, "Enviando cadastro...");
+                terminal.DisplayText("CLI:" + buscacpf.acao_A_cadastro?.nome, "Enviando cadastro...");
                 EventLogHelper.LogEvent(11000, EventLogEntryType.Information, String.Format("EFETUANDO CADASTRO DE CLIENTE NOVO CPF: {0}", cpf));
 
                 SysaTo.LanriTecSOAPService2.DadosBusca dadosbusca = new SysaTo.LanriTecSOAPService2.DadosBusca();
                 dadosbusca.cpf = cpf;
                 acao busca = bunker.BuscaConsumidor("fase1", dadosbusca);
+                busca.acao_A_cadastro = busca.acao_A_cadastro ?? new acao_cadastro();
 
                 // The record is rebuilt from what the service already holds for this CPF. Only
                 // card, CPF and cell phone take the values gathered at the terminal.
@@ -466,10 +465,9 @@ namespace ICCLib
                     else 
                     {
                         acao acao_cpf = BuscaCadastro(cpf, "cpf");
-                        // The loop ends only when the card on this CPF's record equals the card
-                        // typed earlier. Otherwise the customer is told and asked for a CPF again,
-                        // with no way out of this loop.
-                        if (acao_cpf.acao_A_cadastro.cartao.Equals(cartao))
+                        // The loop ends when this CPF has no card on record or has the card typed
+                        // earlier. A CPF with another card is told so and asked for again.
+                        if (acao_cpf.acao_A_cadastro == null || String.IsNullOrEmpty(acao_cpf.acao_A_cadastro.cartao) || acao_cpf.acao_A_cadastro.cartao.Equals(cartao))
                         {
                             ask = false;
                         }
@@ -511,6 +509,7 @@ namespace ICCLib
                     SysaTo.LanriTecSOAPService2.DadosBusca dadosbusca = new SysaTo.LanriTecSOAPService2.DadosBusca();
                     dadosbusca.cpf = cpf;
                     acao busca = bunker.BuscaConsumidor("fase1", dadosbusca);
+                    busca.acao_A_cadastro = busca.acao_A_cadastro ?? new acao_cadastro();
 
                     terminal.DisplayText("CLI:" + busca.acao_A_cadastro.nome, "Enviando cadastro...");
 
@@ -794,8 +793,8 @@ namespace ICCLib
                                     // registers before sending the sale.
                                     if (buscacpf.acao_A_cadastro == null || buscacpf.acao_A_cadastro.cartao == "" || buscacpf.acao_A_cadastro.cartao == null)
                                     {
-                                        string nomeCliente = buscacpf.acao_A_cadastro.nome;
-                                        opcaocpf = terminal.ReadOptionFromTwoWithText("CLI:" + buscacpf.acao_A_cadastro.nome, "cad", "voltar");
+                                        string nomeCliente = buscacpf.acao_A_cadastro?.nome;
+                                        opcaocpf = terminal.ReadOptionFromTwoWithText("CLI:" + nomeCliente, "cad", "voltar");
                                         
                                         if (opcaocpf == 1)
                                         {

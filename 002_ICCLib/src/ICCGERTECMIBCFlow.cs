@@ -2,6 +2,7 @@ using System;
 using System.CodeDom;
 using System.Text;
 using System.Threading;
+using System.Security;
 
 using System.Xml;
 using System.Xml.XPath;
@@ -123,23 +124,21 @@ namespace ICCLib
                 // are fixed values; the amounts come from the sale's text fields, not from
                 // ValorTotal.
                 string xmlstring = saletemplate
-                    .Replace("${venda.id}", sale.idpdv)
+                    .Replace("${venda.id}", SecurityElement.Escape(sale.idpdv))
                     .Replace("${venda.data}", sale.Tempo.ToString("yyyy-MM-dd"))
                     .Replace("${venda.hora}", sale.Tempo.ToString("HH:mm:00"))
                     .Replace("${venda.cartao}", "12345678900")
                     .Replace("${venda.vendedor}", "OPERADOR")
                     .Replace("${venda.formapagamento}", "DINHEIRO")
                     .Replace("${venda.item[1].id}", "1")
-                    .Replace("${venda.item[1].produto}", sale.NomeDoProduto)
-                    .Replace("${venda.item[1].codigoproduto}", sale.TipoDeCombustivel)
+                    .Replace("${venda.item[1].produto}", SecurityElement.Escape(sale.NomeDoProduto))
+                    .Replace("${venda.item[1].codigoproduto}", SecurityElement.Escape(sale.TipoDeCombustivel))
                     .Replace("${venda.item[1].grupoproduto}", "COMBUSTIVEL")
                     .Replace("${venda.valortotal}", sale.precoTotalBunker)
                     .Replace("${venda.item[1].quantidade}", sale.volumeBunker)
                     .Replace("${venda.item[1].valor}", sale.precoUnitarioBunker);
                 XmlDocument responseDoc = new XmlDocument();
                 ETUtil.TxtLog.Debug($"valorTotal{sale.ValorTotal.ToString()}");
-				// Throws if any substituted value makes the XML malformed, and this loop does not
-				// catch it.
 				responseDoc.LoadXml(xmlstring);
 
                 terminal.DisplayText("Aguarde...", "");

@@ -88,10 +88,6 @@ namespace ICCLib
             {
                 if ((bool)config["modules"][mdir.Key]["enabled"])
                 {
-                    // Counts enabled entries, including unknown keys that create no module, so the
-                    // balloon count can exceed the modules actually loaded.
-                    loaded++;
-
                     ICCModule module = null;
                     EventLogHelper.LogEvent(602, EventLogEntryType.Information, mdir.Key + ": " + JsonConvert.SerializeObject(mdir.Value));
                     switch (mdir.Key)
@@ -126,6 +122,7 @@ namespace ICCLib
                         // clearing modules fails.
                         ICCModule.modules.Add(mdir.Key, module);
                         module.Load();
+                        loaded++;
                     }
                 }
             }

@@ -128,13 +128,16 @@ namespace ICCLib
         }
 
         /// <summary>
-        /// Stops only the flow and the controller; server and icaserver are not stopped here.
+        /// Stops the flow, the controller, the terminal server and the Android server, so a Load
+        /// after it can start them again.
         /// </summary>
         public override void Unload(bool force = false)
         {
             flow.Abort();
 
             lanbefen.Stop(true);
+            server.Stop();
+            icaserver.Stop(force);
         }
 
     }

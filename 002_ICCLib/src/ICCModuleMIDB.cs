@@ -66,11 +66,13 @@ namespace ICCLib
             monitor = new LinkerDBMonitor(dbserver, dbname, dbusername, dbpassword, interval, terminal, processclientes, processvendas, bunker, idcaixa);
             monitor.tdodevice = tdodevice;
             // Delays the monitor start by five seconds on a background task, so Load returns
-            // before polling begins.
+            // before polling begins. A monitor that a Reload replaced meanwhile is not started.
+            LinkerDBMonitor loaded = monitor;
             Task.Factory.StartNew(() =>
             {
                 Thread.Sleep(5000);
-                monitor.Start();
+                if (monitor == loaded)
+                    loaded.Start();
             });
 
         }

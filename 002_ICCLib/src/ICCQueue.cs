@@ -3,6 +3,7 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Xml;
 using Newtonsoft.Json;
@@ -271,8 +272,9 @@ namespace ICCLib
         /// <summary>
         /// Rewrites the whole store from a snapshot of the queue. XmlDoc is preferred over
         /// RawSource, so XML items persist as re-serialized markup. Write failures are logged and
-        /// not rethrown, which can leave the store behind memory.
+        /// not rethrown, which can leave the store behind memory. One save runs at a time.
         /// </summary>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public void saveToStore()
         {
             List<ICCSimpleQueueItem> presavequeue = new List<ICCSimpleQueueItem>();
@@ -295,7 +297,7 @@ namespace ICCLib
             }
             try
             {
-                var sw = new System.IO.StreamWriter(getQueueFilePath(false));
+                var sw = new System.IO.StreamWriter(getQueueFilePath(queueName));
                 sw.Write(JsonConvert.SerializeObject(presavequeue, Newtonsoft.Json.Formatting.Indented));
                 sw.Close();
             }

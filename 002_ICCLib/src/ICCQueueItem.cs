@@ -115,10 +115,8 @@ namespace ICCLib
                     {
                         EventLogHelper.LogEvent(0x1C2, System.Diagnostics.EventLogEntryType.Information, filepath);
                         FilePath = filepath;
-                        System.IO.StreamReader sr = new System.IO.StreamReader(filepath);
-                        this.RawSource = sr.ReadToEnd();
+                        this.RawSource = System.IO.File.ReadAllText(filepath);
                         TxtLog.Debug($"json:,{this.RawSource}");
-                        sr.Close();
                     }
                     catch (Exception ex)
                     {
@@ -163,10 +161,8 @@ namespace ICCLib
                     {
                         EventLogHelper.LogEvent(0x1C2, System.Diagnostics.EventLogEntryType.Information, filepath);
                         FilePath = filepath;
-                        System.IO.StreamReader sr = new System.IO.StreamReader(filepath);
-                        this.RawSource = sr.ReadToEnd();
+                        this.RawSource = System.IO.File.ReadAllText(filepath);
                         TxtLog.Debug($"json:,{this.RawSource}");
-                        sr.Close();
                     }
                     catch (Exception ex)
                     {

@@ -36,7 +36,7 @@ namespace JalroLio
         [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
         public delegate void __delegate__C_NextSale();
         [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-        public delegate string __delegate__C_readState();
+        public delegate IntPtr __delegate__C_readState();
         [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
         public delegate int __delegate__C_AutoPump(string bico);
         [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
@@ -54,9 +54,9 @@ namespace JalroLio
         [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
         public delegate int __delegate__C_ReadTotalsVolume(string bico);
         [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-        public delegate string __delegate__C_Visualize();
+        public delegate IntPtr __delegate__C_Visualize();
         [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-        public delegate string __delegate__C_GetClock();
+        public delegate IntPtr __delegate__C_GetClock();
         /// <summary>
         /// The single char parameter is marshalled according to the delegate's default charset, not
         /// as a managed UTF-16 value.
@@ -64,7 +64,7 @@ namespace JalroLio
         [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
         public delegate uint __delegate__C_SetClock(char par);
         [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-        public delegate string __delegate__C_SendReceiveText(string comando);
+        public delegate IntPtr __delegate__C_SendReceiveText(string comando);
 
         
         /// <summary>

@@ -3,6 +3,7 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using ETUtil;
 using Newtonsoft.Json;
 
@@ -159,8 +160,10 @@ namespace JalroLio
 
         /// <summary>
         /// Serializes the whole object, queues and stacks included, overwriting the file; a
-        /// ConcurrentStack enumerates top-first, so the file lists the newest sale first.
+        /// ConcurrentStack enumerates top-first, so the file lists the newest sale first. One save
+        /// runs at a time.
         /// </summary>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public bool Save()
         {
             try
@@ -171,9 +174,7 @@ namespace JalroLio
                 // The file goes in a Work subfolder beside the entry assembly; if that folder is
                 // absent, the writer throws and Save returns false.
                 string fullFilePath = $"{workingDirectory}\\{"Work\\work.mibc.sales.json"}";
-                StreamWriter t = new StreamWriter(fullFilePath);
-                t.Write(JsonConvert.SerializeObject(this, Formatting.Indented));
-                t.Close();
+                File.WriteAllText(fullFilePath, JsonConvert.SerializeObject(this, Formatting.Indented));
                 return true;
             }
             catch (Exception e)

@@ -398,7 +398,9 @@ namespace ValroDor
         {
             IntPtr ptr = Marshal.AllocHGlobal(128);
             Marshal.StructureToPtr(config, ptr, true);
-            return mt_sendconfig(ID, ptr);
+            int ret = mt_sendconfig(ID, ptr);
+            Marshal.FreeHGlobal(ptr);
+            return ret;
         }
 
         /// <summary>
@@ -427,7 +429,9 @@ namespace ValroDor
         {
             IntPtr ptr = Marshal.AllocHGlobal(96);
             Marshal.StructureToPtr(config, ptr, true);
-            return mt_sendexconfig(ID, ptr);
+            int ret = mt_sendexconfig(ID, ptr);
+            Marshal.FreeHGlobal(ptr);
+            return ret;
         }
 
         /// <summary>
@@ -451,7 +455,9 @@ namespace ValroDor
         {
             IntPtr ptr = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(ARG_COM_SETUPSERIAL)));
             Marshal.StructureToPtr(config, ptr, true);
-            return mt_sendconfigserial(ID, ptr);
+            int ret = mt_sendconfigserial(ID, ptr);
+            Marshal.FreeHGlobal(ptr);
+            return ret;
         }
 
         /// <summary>

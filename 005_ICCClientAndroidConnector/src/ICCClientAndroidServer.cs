@@ -18,6 +18,7 @@ namespace ICCClientAndroidConnector
         public Random random { get; protected set; }
         public Dictionary<string, ICCClientAndroidTerminal> terminals { get; protected set; }
         public LANBEFENDT433 lanbefen { get; set; }
+        public Socket listener { get; protected set; }
         public ICCClientAndroidServer(string ip = "0.0.0.0", int port = 4545)
         {
             this.random = new Random();
@@ -39,14 +40,14 @@ namespace ICCClientAndroidConnector
             }
             IPEndPoint localEndPoint = new IPEndPoint(ipAddress, this.port);
 
-            Socket listener = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+            listener = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
             try
             {
                 listener.Bind(localEndPoint);
                 listener.Listen(20);
                 EventLogHelper.LogEvent(20002, System.Diagnostics.EventLogEntryType.Information, string.Format("ICCClientAndroid Server listening on {0}:{1}", this.ip, this.port));
 
-                while (true)
+                while (this.isRunning)
                 {
                     Socket handler = listener.Accept();
                     // configura timeout de operacao de envio, para conseguir rapidamente identificar aqueles que perderam a conexao
@@ -60,7 +61,7 @@ namespace ICCClientAndroidConnector
                     string terminalID = CryptographyHelper.CreateMD5(string.Format("{0}:{1}", this.random.NextDouble(), DateTime.Now));
                     ICCClientAndroidTerminal terminal = new ICCClientAndroidTerminal(this, terminalID, handler);
                     terminal.lanbefen = this.lanbefen;
-                    this.terminals.Add(terminalID, terminal);
+                    lock (this) this.terminals.Add(terminalID, terminal);
 
                     terminal.Start();
 
@@ -69,6 +70,11 @@ namespace ICCClientAndroidConnector
             catch (Exception e)
             {
                 System.Console.WriteLine("ERROR: {0}\nSTACK TRACE:\n{1}", e.Message, e.StackTrace);
+                this.isRunning = false;
+            }
+            finally
+            {
+                listener.Close();
             }
         }
         [MethodImpl(MethodImplOptions.Synchronized)]
@@ -100,15 +106,19 @@ namespace ICCClientAndroidConnector
                 throw new Exception("Invalid operation: Stop terminal thread");
             }
 
-            foreach (KeyValuePair<string, ICCClientAndroidTerminal> kv in this.terminals)
+            lock (this)
             {
-                ICCClientAndroidTerminal terminal = kv.Value;
-                terminal.Stop(force, false);
+                foreach (KeyValuePair<string, ICCClientAndroidTerminal> kv in this.terminals)
+                {
+                    ICCClientAndroidTerminal terminal = kv.Value;
+                    terminal.Stop(force, false);
+                }
+                this.terminals.Clear();
             }
-            this.terminals.Clear();
 
 
             this.isRunning = false;
+            this.listener?.Close();
             if (force)
             {
                 this.thread.Abort();

@@ -147,6 +147,7 @@ namespace ICCClientAndroidConnector
             catch (Exception e)
             {
                 EventLogHelper.LogEvent(8000, EventLogEntryType.Information, string.Concat(e.GetBaseException()));
+                this.RemoveTerminal();
             }
         }
 
@@ -232,7 +233,7 @@ namespace ICCClientAndroidConnector
         public JObject SendCommand(JObject command)
         {
             string message = JsonConvert.SerializeObject(command, Formatting.Indented);
-            byte[] messageBytes = Encoding.ASCII.GetBytes(message);
+            byte[] messageBytes = Encoding.UTF8.GetBytes(message);
             string header = string.Format("{0}\n", messageBytes.Length);
             byte[] headerBytes = Encoding.ASCII.GetBytes(header);
             try
@@ -270,7 +271,7 @@ namespace ICCClientAndroidConnector
         public void SendCommand2(JObject command)
         {
             string message = JsonConvert.SerializeObject(command, Formatting.Indented);
-            byte[] messageBytes = Encoding.ASCII.GetBytes(message);
+            byte[] messageBytes = Encoding.UTF8.GetBytes(message);
             string header = string.Format("{0}\n", messageBytes.Length);
             byte[] headerBytes = Encoding.ASCII.GetBytes(header);
             try

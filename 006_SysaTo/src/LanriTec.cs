@@ -51,7 +51,7 @@ namespace SysaTo
 			//Invalid autentication possibility
 			if (!integrated && certificate)
 			{
-
+				throw new ArgumentException("Invalid authentication: certificate needs integrated");
 			}
 			//HTTPS
 			else if (certificate)

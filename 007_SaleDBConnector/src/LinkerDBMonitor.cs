@@ -282,6 +282,8 @@ namespace SaleDBConnector
             TemporalChangeMemory memory = new TemporalChangeMemory();
             // Only customers registered in the last minute before startup are caught up.
             memory.last = DateTime.Now.AddMinutes(-1);
+            // Tax IDs already handled at the marker's second.
+            HashSet<String> handledAtLast = new HashSet<String>();
 
             while (this.isRunning)
             {
@@ -307,11 +309,12 @@ namespace SaleDBConnector
                         while (reader.Read())
                         {
                             DateTime datetime = reader.GetDateTime(5);
+                            String row_cpf = reader.IsDBNull(1) ? "" : reader.GetString(1);
 
-                            // The query uses >=, so the row at the marker time comes back on every
-                            // pass. This strict check skips it, along with any other customer
-                            // sharing that exact second.
-                            if (datetime > memory.last)
+                            // The query uses >=, so the rows at the marker time come back on every
+                            // pass. Those already handled are skipped; another customer of that
+                            // same second is still handled.
+                            if (datetime > memory.last || (datetime == memory.last && !handledAtLast.Contains(row_cpf)))
                             {
                                 // The bunker object can be null. The marker still advances then,
                                 // so those customers are passed over and never sent later.
@@ -426,6 +429,9 @@ namespace SaleDBConnector
 
                                 // The marker only moves after the customer is handled. If the web
                                 // service throws, the same customer is retried on the next pass.
+                                if (datetime > memory.last)
+                                    handledAtLast.Clear();
+                                handledAtLast.Add(row_cpf);
                                 memory.last = datetime;
 
 
@@ -494,8 +500,8 @@ namespace SaleDBConnector
         public void Abort()
         {
             this.isRunning = false;
-            this.thread.Abort();
-            this.threadCliente.Abort();
+            this.thread?.Abort();
+            this.threadCliente?.Abort();
         }
 
         public void Join()

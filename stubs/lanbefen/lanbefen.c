@@ -113,11 +113,10 @@ void C_NextSale(void)
     pendinglen -= len;
 }
 
-/* Strings handed to managed code as string are freed by the marshaller: return copies. */
-const char *C_readState(void) { return strdup(sock >= 0 ? "CONECTADO" : "DESCONECTADO"); }
-const char *C_Visualize(void) { return strdup(""); }
-const char *C_GetClock(void) { return strdup(""); }
-const char *C_SendReceiveText(const char *comando) { return strdup(""); }
+const char *C_readState(void) { return sock >= 0 ? "CONECTADO" : "DESCONECTADO"; }
+const char *C_Visualize(void) { return ""; }
+const char *C_GetClock(void) { return ""; }
+const char *C_SendReceiveText(const char *comando) { return ""; }
 int C_OpenSerial(int np) { return -1; }
 int C_CloseSerial(void) { return 0; }
 int C_AutoPump(const char *bico) { return 0; }

@@ -161,14 +161,14 @@ namespace ICCLib.MIAT
 
         /// <summary>
         /// Treats only sharing (32) and lock (33) violations, taken from the low 16 bits of the
-        /// HRESULT, as locked; any other IOException bubbles up. Opening the file needs write
-        /// access.
+        /// HRESULT, as locked; any other IOException bubbles up. The file is opened for reading
+        /// only, so a read-only file is not mistaken for an error.
         /// </summary>
         public bool IsFileLocked(string filePath)
         {
             try
             {
-                using (File.Open(filePath, FileMode.Open)) { }
+                using (File.Open(filePath, FileMode.Open, FileAccess.Read, FileShare.None)) { }
             }
             catch (IOException ex)
             {
