@@ -14,4 +14,4 @@ stub=$!
 trap 'kill $stub 2>/dev/null' EXIT
 cd run
 # trayer is the tray host: the program's icon sits at the top-left corner of the screen.
-xvfb-run -a -s "-screen 0 1280x1024x24" sh -c 'echo "DISPLAY=$DISPLAY XAUTHORITY=$XAUTHORITY"; trayer --edge top --align left --width 10 --height 24 2>/dev/null & sleep 1; exec mono ../001_ICCClient/bin/Debug/ICCClient.exe'
+xvfb-run -a -s "-screen 0 1280x1024x24" sh -c 'echo "DISPLAY=$DISPLAY XAUTHORITY=$XAUTHORITY"; trayer --edge top --align left --width 10 --height 24 2>/dev/null & sleep 1; exec mono ../ICCClient/bin/Debug/ICCClient.exe'
