@@ -15,8 +15,8 @@ namespace ETUtil
     {
         public static int decimalprecision = 3;
         public static bool active_popup = false;
-        public static int delay_mibdb = -1;
-        public static bool atictive_debug_dir = false;
+        public static int delay_midb = -1;
+        public static bool active_debug_dir = false;
         public static bool active_delivery_big = false;
         public static string dir_data_json_ticket_big = "";
         public static bool ativatoten = false;

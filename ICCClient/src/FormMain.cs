@@ -179,16 +179,16 @@ namespace ICCClient
                     ETUtil.ObjectUtil.active_popup = (bool)data["settings"]["active_popup"];
                 }
 
-                ETUtil.ObjectUtil.delay_mibdb = -1;
+                ETUtil.ObjectUtil.delay_midb = -1;
                 if (data.ContainsKey("settings") && data["settings"] != null && data["settings"]["delay_midb"] != null)
                 {
-                    ETUtil.ObjectUtil.delay_mibdb = (int)data["settings"]["delay_midb"];
+                    ETUtil.ObjectUtil.delay_midb = (int)data["settings"]["delay_midb"];
                 }
 
-                ETUtil.ObjectUtil.atictive_debug_dir = false;
+                ETUtil.ObjectUtil.active_debug_dir = false;
                 if (data.ContainsKey("settings") && data["settings"] != null && data["settings"]["atictive_debug_dir"] != null)
                 {
-                    ETUtil.ObjectUtil.atictive_debug_dir = (bool)data["settings"]["atictive_debug_dir"];
+                    ETUtil.ObjectUtil.active_debug_dir = (bool)data["settings"]["atictive_debug_dir"];
                 }
 
                 ETUtil.ObjectUtil.active_delivery_big = false;
@@ -641,7 +641,7 @@ namespace ICCClient
                 catch (Exception ex)
                 {
                     ETUtil.EventLogHelper.LogEvent(18550, EventLogEntryType.Error, string.Format("Falha ao imprimir: {0}\r\nStack Trace:\r\n{1}\r\n", ex.Message, ex.StackTrace));
-                    if (ETUtil.ObjectUtil.atictive_debug_dir)
+                    if (ETUtil.ObjectUtil.active_debug_dir)
                     {
                         ETUtil.TxtLog.Debug(string.Format("Erro ao imprimir ticket: {0}",string.Format("Falha ao imprimir: {0}\r\nStack Trace:\r\n{1}\r\n", ex.Message, ex.StackTrace)));
                     }
@@ -688,34 +688,22 @@ namespace ICCClient
             string path = Assembly.GetEntryAssembly().Location;
             string dirname = Path.GetDirectoryName(path);
             string markaconnectorconfigFilename = string.Format("{0}\\{1}", dirname, "Config\\config_bunker.json");
-            string dalvavio_address = "";
-            string dalvavio_username = "";
-            string dalvavio_password = "";
-            string dalvavio_idmaquina = "";
-            string dalvavio_idcliente = "";
-            string dalvavio_idloja = "";
-            string dalvavio_codvendedor = "";
-            string dalvavio_nomevendedor = "";
-            string dalvavio_codatendente = "";
-
-            LanriTec mb;
-
 
             StreamReader dalvavio_soap_file = new StreamReader(markaconnectorconfigFilename);
             String json_dalvavio_soap_info = dalvavio_soap_file.ReadToEnd();
             dalvavio_soap_file.Close();
 
             JObject datamarkasoapinfo = JsonConvert.DeserializeObject<JObject>(json_dalvavio_soap_info);
-            dalvavio_address = (string)datamarkasoapinfo["dalvavio"]["soap"]["address"];
-            dalvavio_username = (string)datamarkasoapinfo["dalvavio"]["soap"]["authentication"]["username"];
-            dalvavio_password = (string)datamarkasoapinfo["dalvavio"]["soap"]["authentication"]["password"];
-            dalvavio_idmaquina = (string)datamarkasoapinfo["dalvavio"]["soap"]["parameters"]["idmaquina"];
-            dalvavio_idcliente = (string)datamarkasoapinfo["dalvavio"]["soap"]["parameters"]["idcliente"];
-            dalvavio_idloja = (string)datamarkasoapinfo["dalvavio"]["soap"]["parameters"]["idloja"];
-            dalvavio_codvendedor = (string)datamarkasoapinfo["dalvavio"]["soap"]["parameters"]["codvendedor"];
-            dalvavio_nomevendedor = (string)datamarkasoapinfo["dalvavio"]["soap"]["parameters"]["nomevendedor"];
-            dalvavio_codatendente = (string)datamarkasoapinfo["dalvavio"]["soap"]["parameters"]["codatendente"];
-            mb = new LanriTec(dalvavio_address,false,false,1000000);
+            string dalvavio_address = (string)datamarkasoapinfo["dalvavio"]["soap"]["address"];
+            string dalvavio_username = (string)datamarkasoapinfo["dalvavio"]["soap"]["authentication"]["username"];
+            string dalvavio_password = (string)datamarkasoapinfo["dalvavio"]["soap"]["authentication"]["password"];
+            string dalvavio_idmaquina = (string)datamarkasoapinfo["dalvavio"]["soap"]["parameters"]["idmaquina"];
+            string dalvavio_idcliente = (string)datamarkasoapinfo["dalvavio"]["soap"]["parameters"]["idcliente"];
+            string dalvavio_idloja = (string)datamarkasoapinfo["dalvavio"]["soap"]["parameters"]["idloja"];
+            string dalvavio_codvendedor = (string)datamarkasoapinfo["dalvavio"]["soap"]["parameters"]["codvendedor"];
+            string dalvavio_nomevendedor = (string)datamarkasoapinfo["dalvavio"]["soap"]["parameters"]["nomevendedor"];
+            string dalvavio_codatendente = (string)datamarkasoapinfo["dalvavio"]["soap"]["parameters"]["codatendente"];
+            LanriTec mb = new LanriTec(dalvavio_address,false,false,1000000);
             mb.Login(dalvavio_username, dalvavio_password, dalvavio_idmaquina, dalvavio_idcliente, dalvavio_idloja, dalvavio_codvendedor, dalvavio_nomevendedor);
             return mb;
 
@@ -734,7 +722,6 @@ namespace ICCClient
         /// </summary>
         public void getTicketDeOfertaCPF(string cpf, bool showticket = false)
         {
-            bool ativatoten = ETUtil.ObjectUtil.ativatoten;
             if (cpf != "")
             {
                 SysaTo.LanriTecSOAPService2.DadosBusca dadosbusca = new SysaTo.LanriTecSOAPService2.DadosBusca();

@@ -193,7 +193,7 @@ namespace ICCClient
             if (this.DesignMode)
                 return;
 
-            if(!this.DesignMode) this.LoadConfig();
+            this.LoadConfig();
         }
     }
 }

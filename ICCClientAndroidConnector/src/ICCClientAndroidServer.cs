@@ -30,14 +30,8 @@ namespace ICCClientAndroidConnector
         }
         public void Run()
         {
-            byte[] bytes = new Byte[1024];
             IPHostEntry host = Dns.GetHostEntry(Dns.GetHostName());
             IPAddress ipAddress = IPAddress.Parse(this.ip);
-
-            if (ip != null)
-            {
-                ipAddress = IPAddress.Parse(this.ip);
-            }
             IPEndPoint localEndPoint = new IPEndPoint(ipAddress, this.port);
 
             listener = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);

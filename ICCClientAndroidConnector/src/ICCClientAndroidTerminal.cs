@@ -53,13 +53,12 @@ namespace ICCClientAndroidConnector
             this.idLoja = (string)config["dalvavio"]["soap"]["parameters"]["idloja"];
         }
 
-        public JObject BuildCommand(string type, List<GetSalePAFResult> args, Dictionary<string, object> args1)
+        public JObject BuildCommand(string type, List<GetSalePAFResult> saleList, Dictionary<string, object> args)
         {
             JObject command = new JObject();
             command["type"] = type;
-            string parameters = JsonConvert.SerializeObject(args);
-            command["parameters"] = parameters;
-            command["bunker"] = JObject.FromObject(args1);
+            command["parameters"] = JsonConvert.SerializeObject(saleList);
+            command["bunker"] = JObject.FromObject(args);
 
             JObject logCommand = (JObject)command.DeepClone();
             JObject logBunker = logCommand["bunker"] as JObject;

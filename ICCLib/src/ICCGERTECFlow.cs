@@ -36,30 +36,30 @@ namespace ICCLib
         /// Looks up a consumer by CPF when command is "cpf" or by card when it is "cartao". Any
         /// other command returns null without calling the service.
         /// </summary>
-        public SysaTo.LanriTecSOAPService2.acao BuscaCadastro(string cpfoucatao, string command)
+        public SysaTo.LanriTecSOAPService2.acao BuscaCadastro(string cpfoucartao, string command)
         {
             SysaTo.LanriTecSOAPService2.acao result = null;
             if (command.Equals("cpf") )
             {
                 SysaTo.LanriTecSOAPService2.DadosBusca dadosbusca = new SysaTo.LanriTecSOAPService2.DadosBusca();
-                dadosbusca.cpf = cpfoucatao;
+                dadosbusca.cpf = cpfoucartao;
                 result = bunker.BuscaConsumidor("fase1", dadosbusca);
             }
             else if (command.Equals("cartao"))
             {
                 SysaTo.LanriTecSOAPService2.DadosBusca dadosbusca = new SysaTo.LanriTecSOAPService2.DadosBusca();
-                dadosbusca.cartao = cpfoucatao;
+                dadosbusca.cartao = cpfoucartao;
                 result = bunker.BuscaConsumidor("fase1", dadosbusca);
             }
             return result;
         }
         /// <summary>
-        /// The element argument is overwritten and plays no part. The result is the first node
+        /// The element argument plays no part. The result is the first node
         /// matching the path, or null when none matches.
         /// </summary>
         public XmlElement DesserializerXmlElement(XmlDocument doc , XmlElement element , string strBase)
         {
-            return element = (XmlElement)doc.SelectSingleNode(strBase);                  // PARA ALIMENTAR A XMLELEMENT COM UMA STRING RELATIVA AO NO DESEJADOS
+            return (XmlElement)doc.SelectSingleNode(strBase);                  // PARA ALIMENTAR A XMLELEMENT COM UMA STRING RELATIVA AO NO DESEJADOS
             
 
         }
@@ -68,7 +68,7 @@ namespace ICCLib
         /// </summary>
         public XmlNodeList DesserializerXmlNodeList(XmlDocument doc, XmlNodeList list, string strBase)
         {
-            return list = doc.SelectNodes(strBase);
+            return doc.SelectNodes(strBase);
             
         }
        
@@ -356,8 +356,7 @@ namespace ICCLib
                 acaocadastro.telresidencial = busca.acao_A_cadastro.telresidencial;
                 acaocadastro.tipocliente = busca.acao_A_cadastro.tipocliente;
                 busca = bunker.AtualizaCadastro("fase1", acaocadastro);
-                String result_busca = Newtonsoft.Json.JsonConvert.SerializeObject(busca);
-                TxtLog.Debug(result_busca);
+                TxtLog.Debug(Newtonsoft.Json.JsonConvert.SerializeObject(busca));
                 terminal.DisplayText("* CLIENTE *", "Cliente cadastrado..");                                   
                 }
 
@@ -442,7 +441,6 @@ namespace ICCLib
         /// </summary>
         public void FluxoCadastroPorCartao( bool onlysave , ValroDor.GERTECMT720 terminal , string cartao , SysaTo.LanriTecSOAPService2.venda ovenda)
         {
-            string command = "cartao";
             string cpf;
             SysaTo.LanriTecSOAPService2.acao buscacartao = null;
             if (onlysave)
@@ -548,8 +546,7 @@ namespace ICCLib
                     TxtLog.Debug("busca cartao finalizada");
                     
                     busca = bunker.AtualizaCadastro("fase1", acaocadastro);
-                    String result_busca = Newtonsoft.Json.JsonConvert.SerializeObject(busca);
-                    TxtLog.Debug(result_busca);
+                    TxtLog.Debug(Newtonsoft.Json.JsonConvert.SerializeObject(busca));
 
                     terminal.DisplayText("* CLIENTE *", "Cliente cadastrado..");
                 }
@@ -634,7 +631,7 @@ namespace ICCLib
         /// </summary>
         public override void Run(ICCQueueItem queueitem)
         {
-            XmlDocument doc = (XmlDocument)queueitem.XmlDoc;     
+            XmlDocument doc = queueitem.XmlDoc;     
             // The queue item's device must be an ICCGERTECMIBCFlow, otherwise this cast throws.
             ICCGERTECMIBCFlow devicemibc = (ICCGERTECMIBCFlow)queueitem.device;
             
@@ -645,7 +642,6 @@ namespace ICCLib
             EventLogHelper.LogEvent(11000, EventLogEntryType.Information, String.Format("Executando Fluxo MIBC: {0}", doc.OuterXml));
 
 
-            XmlDocument _doc = doc;          
             XmlElement o_idvendapdv = null;
             XmlElement o_cupom = null;
             XmlElement o_data = null;
@@ -656,13 +652,13 @@ namespace ICCLib
 
             // Each lookup returns null when its node is absent. PopulaVenda turns those nulls into
             // empty strings or "0.00".
-            o_idvendapdv = DesserializerXmlElement(_doc,o_idvendapdv,"venda/id_venda");
-            o_cupom =  DesserializerXmlElement(_doc,o_cupom,"venda/cupom");          
-            o_data = DesserializerXmlElement(_doc,o_data,"venda/data");
-            o_hora =  DesserializerXmlElement(_doc,o_hora,"venda/hora");           
-            o_valortotal = DesserializerXmlElement(_doc,o_valortotal,"venda/valortotal");
-            o_formapagamento =  DesserializerXmlElement(_doc,o_formapagamento,"venda/formapagamento");
-            o_items =  DesserializerXmlNodeList(_doc,o_items, "venda/items/item");
+            o_idvendapdv = DesserializerXmlElement(doc,o_idvendapdv,"venda/id_venda");
+            o_cupom =  DesserializerXmlElement(doc,o_cupom,"venda/cupom");          
+            o_data = DesserializerXmlElement(doc,o_data,"venda/data");
+            o_hora =  DesserializerXmlElement(doc,o_hora,"venda/hora");           
+            o_valortotal = DesserializerXmlElement(doc,o_valortotal,"venda/valortotal");
+            o_formapagamento =  DesserializerXmlElement(doc,o_formapagamento,"venda/formapagamento");
+            o_items =  DesserializerXmlNodeList(doc,o_items, "venda/items/item");
 
             bool onlysave = false;
 
@@ -855,8 +851,7 @@ namespace ICCLib
             else {
                    // Uses the shared static sale, the same object whose total was shown at the
                    // first prompt.
-                   JalroLio.GetSalePAFResult doc2 = ICCGERTECMIBCFlow.sale;
-                   lanbefen.sales.Push(doc2, false);        
+                   lanbefen.sales.Push(ICCGERTECMIBCFlow.sale, false);
 
                     }
 

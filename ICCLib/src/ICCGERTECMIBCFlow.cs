@@ -49,16 +49,11 @@ namespace ICCLib
         public override void Run()
         {
             bool blResult = false;
-            int i = 0;
-            StringBuilder responseOfDeviceInformation = new StringBuilder(1);
-            StringBuilder response = new StringBuilder(1024);
 
             string strBico = "";
             string strBicoDic = "";
             string strBicoFormat = "";
             int nBico = -1;
-            double nValTotal = 0;
-            string idPDV = "";
             
             
             while (isRunning)
@@ -71,7 +66,6 @@ namespace ICCLib
                     continue;
                 }
                 strBicoDic = "";
-                idPDV = "";
 
                 // Clears the terminal's edit field so the prompt starts empty.
                 terminal.mt_seteditstring("",0,0);
@@ -88,7 +82,7 @@ namespace ICCLib
                 // Pads to two digits so the key matches the mapping keys, e.g. input 7 looks up
                 // "07".
                 strBicoFormat = nBico.ToString("00");
-                strBicoDic = (string)ETUtil.ObjectUtil.DicTransform(strBicoFormat, lanbefen.bicosdic);
+                strBicoDic = ETUtil.ObjectUtil.DicTransform(strBicoFormat, lanbefen.bicosdic);
                 
                 // The mapped value must itself be an integer; nBico is overwritten with the
                 // controller's nozzle number.
@@ -108,17 +102,14 @@ namespace ICCLib
                 // no sale the attendant must confirm before the flag clears.
                 if (!lanbefen.sales.TryPop(nBico, out sale, true))
                 {
-                    terminal.ReadInput($"Bico sem venda!", "Pressione enter");
+                    terminal.ReadInput("Bico sem venda!", "Pressione enter");
                     isOnICCFlow = false;
                     
                     continue;
                 }
                 terminal.mt_seteditstring("",0,0);               
-                Random rand = new Random();
 
-                nValTotal= sale.ValorTotal;
-
-                ETUtil.EventLogHelper.LogEvent(8500, EventLogEntryType.Information, $"{sale.ValorTotal.ToString()}\n{JsonConvert.SerializeObject(sale)}");
+                ETUtil.EventLogHelper.LogEvent(8500, EventLogEntryType.Information, $"{sale.ValorTotal}\n{JsonConvert.SerializeObject(sale)}");
 
                 // Fills the sale template. Card, seller, payment method, item id and product group
                 // are fixed values; the amounts come from the sale's text fields, not from
@@ -138,8 +129,8 @@ namespace ICCLib
                     .Replace("${venda.item[1].quantidade}", sale.volumeBunker)
                     .Replace("${venda.item[1].valor}", sale.precoUnitarioBunker);
                 XmlDocument responseDoc = new XmlDocument();
-                ETUtil.TxtLog.Debug($"valorTotal{sale.ValorTotal.ToString()}");
-				responseDoc.LoadXml(xmlstring);
+                ETUtil.TxtLog.Debug($"valorTotal{sale.ValorTotal}");
+                responseDoc.LoadXml(xmlstring);
 
                 terminal.DisplayText("Aguarde...", "");
                 Thread.Sleep(1000);

@@ -49,10 +49,9 @@ namespace ICCLib
             this.monitors = new List<LinkerMonitor>();
             this.notifyIcon = null;
 
-            string s = Assembly.GetEntryAssembly().Location;
-            string dir = Path.GetDirectoryName(s);
+            string dir = Path.GetDirectoryName(Assembly.GetEntryAssembly().Location);
 
-            this.extendedConfigPath = $@"{dir}\{"Config\\Modules\\miat.json"}";
+            this.extendedConfigPath = $@"{dir}\Config\Modules\miat.json";
             this.instances = new Dictionary<string, ICCModuleMIATInstance>();
 
         }
@@ -117,7 +116,7 @@ namespace ICCLib
 
                 // The monitor is started immediately, so instances before a failing one keep
                 // running if a later entry throws.
-                LinkerMonitor linkermonitor = new LinkerMonitor((JObject)instconfig, inst.Key, notifyIcon, postaction, onerroraction);
+                LinkerMonitor linkermonitor = new LinkerMonitor(instconfig, inst.Key, notifyIcon, postaction, onerroraction);
                 this.monitors.Add(linkermonitor);
                 linkermonitor.Start();
             }

@@ -42,12 +42,11 @@ namespace ICCLib
         {
             this.notifyIcon = null;
 
-            string s = Assembly.GetEntryAssembly().Location;
-            string dir = Path.GetDirectoryName(s);
+            string dir = Path.GetDirectoryName(Assembly.GetEntryAssembly().Location);
 
-            this.extendedConfigPath = $@"{dir}\{"Config\\Modules\\mibc.json"}";
-            this.pathToDll_pmtg = $@"{dir}\{"Dll\\pmtg.dll"}";
-            this.pathToDll_lanbefen = $@"{dir}\{"Dll\\lanbefen.dll"}";
+            this.extendedConfigPath = $@"{dir}\Config\Modules\mibc.json";
+            this.pathToDll_pmtg = $@"{dir}\Dll\pmtg.dll";
+            this.pathToDll_lanbefen = $@"{dir}\Dll\lanbefen.dll";
             this.server = null;
             this.icaserver = null;
         }

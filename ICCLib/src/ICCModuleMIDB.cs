@@ -38,10 +38,9 @@ namespace ICCLib
         {
             this.notifyIcon = null;
 
-            string s = Assembly.GetEntryAssembly().Location;
-            string dir = Path.GetDirectoryName(s);
+            string dir = Path.GetDirectoryName(Assembly.GetEntryAssembly().Location);
 
-            this.extendedConfigPath = $@"{dir}\{"Config\\Modules\\midb.json"}";
+            this.extendedConfigPath = $@"{dir}\Config\Modules\midb.json";
         }
 
         public override void Load()

@@ -154,7 +154,7 @@ namespace ICCLib
         public static string getQueueFilePath(string queueName, bool create = true)
         {
             var assemblyFile = Assembly.GetEntryAssembly().Location;
-            var assemblyFolder = System.IO.Path.GetDirectoryName(assemblyFile);	
+            var assemblyFolder = System.IO.Path.GetDirectoryName(assemblyFile);
             var workFolder = $@"{assemblyFolder}\Work";
             if (create)
             {
@@ -163,7 +163,7 @@ namespace ICCLib
                     System.IO.Directory.CreateDirectory(workFolder);
                 }
             }
-            string queuefilepath = $@"{workFolder}\{"work.queue"}{(queueName!=null?"."+queueName:"")}.json";
+            string queuefilepath = $@"{workFolder}\work.queue{(queueName!=null?"."+queueName:"")}.json";
             if (create)
             {
                 if (!System.IO.File.Exists(queuefilepath))
@@ -192,7 +192,7 @@ namespace ICCLib
                     System.IO.Directory.CreateDirectory(workFolder);
                 }
             }
-            string queuefilepath = $@"{workFolder}\{"work.queue"}{(queueName != null ? "." + queueName : "")}.json";
+            string queuefilepath = $@"{workFolder}\work.queue{(queueName != null ? "." + queueName : "")}.json";
             if (create)
             {
                 if (!System.IO.File.Exists(queuefilepath))
@@ -222,7 +222,7 @@ namespace ICCLib
             string queuejson = sr.ReadToEnd();
             TxtLog.Debug($"json:,{queuejson}");
             sr.Close();
-            List<ICCSimpleQueueItem> simplequeue = (List<ICCSimpleQueueItem>)JsonConvert.DeserializeObject<List<ICCSimpleQueueItem>>(queuejson);
+            List<ICCSimpleQueueItem> simplequeue = JsonConvert.DeserializeObject<List<ICCSimpleQueueItem>>(queuejson);
             // This queue takes the static default thresholds and replaces mainQueue.
             mainQueue = new ICCQueue(queueName, flow);
             for (int i = 0; i < simplequeue.Count(); i++)
@@ -303,7 +303,7 @@ namespace ICCLib
             }
             catch (Exception e)
             {
-                EventLogHelper.LogEvent(0xC2E, System.Diagnostics.EventLogEntryType.Error, $"Erro ao QUEUE ITEM: {e.Message}\r\n{e.StackTrace}");
+                EventLogHelper.LogEvent(3118, System.Diagnostics.EventLogEntryType.Error, $"Erro ao QUEUE ITEM: {e.Message}\r\n{e.StackTrace}");
             }
         }
 
@@ -349,7 +349,7 @@ namespace ICCLib
                 if (isSuspended && Size() <= lengthcondition_resume)
                 {
                     isSuspended = false;
-                    EventLogHelper.LogEvent(0x1198, System.Diagnostics.EventLogEntryType.Information, $"QUEUE RESUMED: {queueName}");
+                    EventLogHelper.LogEvent(4504, System.Diagnostics.EventLogEntryType.Information, $"QUEUE RESUMED: {queueName}");
                 }
             }
             if (bret)
@@ -373,7 +373,7 @@ namespace ICCLib
                 if (isSuspended && Size() <= lengthcondition_resume)
                 {
                     isSuspended = false;
-                    EventLogHelper.LogEvent(0x1198, System.Diagnostics.EventLogEntryType.Information, $"QUEUE RESUMED: {queueName}");
+                    EventLogHelper.LogEvent(4504, System.Diagnostics.EventLogEntryType.Information, $"QUEUE RESUMED: {queueName}");
                 }
             }
             return true;
@@ -391,7 +391,7 @@ namespace ICCLib
                 if (!isSuspended && Size() >= lengthcondition_suspend)
                 {
                     isSuspended = true;
-                    EventLogHelper.LogEvent(0x1196, System.Diagnostics.EventLogEntryType.Information, $"QUEUE SUSPENDED: {queueName}");
+                    EventLogHelper.LogEvent(4502, System.Diagnostics.EventLogEntryType.Information, $"QUEUE SUSPENDED: {queueName}");
                 }
             }
             while (isSuspended && !ignoresuspension)
@@ -469,11 +469,11 @@ namespace ICCLib
                                 item.ExecuteAction();
                             }
                         }
-                        else if (ret == 1)
+                        else if (ret == (int)MODULO_PROPAGACAO.PROPAGAR_QUEUEITEM)
                         {
                             if (item.erroraction != null)
                             {
-                                EventLogHelper.LogEvent(55555, System.Diagnostics.EventLogEntryType.Information, $"EXECUTE ERROR ACTION");
+                                EventLogHelper.LogEvent(55555, System.Diagnostics.EventLogEntryType.Information, "EXECUTE ERROR ACTION");
                                 item.ExecuteErrorAction();
                             }
                         }

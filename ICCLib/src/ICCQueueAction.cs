@@ -44,9 +44,8 @@ namespace ICCLib
                     if (queueitem.FilePath != null && queueitem.FilePath != "" && File.Exists(queueitem.FilePath))
                     {
                         FileInfo fileInfo = new FileInfo(queueitem.FilePath);
-                        string workingDir = fileInfo.DirectoryName;
                         string fileName = fileInfo.Name;
-                        string randomFileName = $"{rand.Next().ToString("D10")}_{fileName}";
+                        string randomFileName = $"{rand.Next():D10}_{fileName}";
                         string destFileName = Path.Combine(todir, randomFileName);
                         File.Move(queueitem.FilePath, destFileName);
                     }
@@ -55,9 +54,8 @@ namespace ICCLib
                     if (queueitem.FilePath != null && queueitem.FilePath != "" && File.Exists(queueitem.FilePath))
                     {
                         FileInfo fileInfo = new FileInfo(queueitem.FilePath);
-                        string workingDir = fileInfo.DirectoryName;
                         string fileName = fileInfo.Name;
-                        string randomFileName = $"{rand.Next().ToString("D10")}_{fileName}";
+                        string randomFileName = $"{rand.Next():D10}_{fileName}";
                         string destFileName = Path.Combine(todir, randomFileName);
                         File.Copy(queueitem.FilePath, destFileName);
                     }

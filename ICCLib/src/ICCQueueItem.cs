@@ -46,7 +46,7 @@ namespace ICCLib
             }
         }
 
-                public ICCQueueItem(string format, string filepath, XmlDocument xmldoc, ICCFlowUIDevice device, ICCQueueAction action = null, ICCQueueAction erroraction = null)
+        public ICCQueueItem(string format, string filepath, XmlDocument xmldoc, ICCFlowUIDevice device, ICCQueueAction action = null, ICCQueueAction erroraction = null)
         {
             this.device = device;
             this.format = format;
@@ -113,14 +113,14 @@ namespace ICCLib
                 {
                     try
                     {
-                        EventLogHelper.LogEvent(0x1C2, System.Diagnostics.EventLogEntryType.Information, filepath);
+                        EventLogHelper.LogEvent(450, System.Diagnostics.EventLogEntryType.Information, filepath);
                         FilePath = filepath;
                         this.RawSource = System.IO.File.ReadAllText(filepath);
                         TxtLog.Debug($"json:,{this.RawSource}");
                     }
                     catch (Exception ex)
                     {
-                        EventLogHelper.LogEvent(0xBF, System.Diagnostics.EventLogEntryType.Information, $"MIAT READ FILE ERROR: {ex.Message}\r\n{ex.StackTrace}");
+                        EventLogHelper.LogEvent(191, System.Diagnostics.EventLogEntryType.Information, $"MIAT READ FILE ERROR: {ex.Message}\r\n{ex.StackTrace}");
                     }
                 }
                 else
@@ -159,14 +159,14 @@ namespace ICCLib
                 {
                     try
                     {
-                        EventLogHelper.LogEvent(0x1C2, System.Diagnostics.EventLogEntryType.Information, filepath);
+                        EventLogHelper.LogEvent(450, System.Diagnostics.EventLogEntryType.Information, filepath);
                         FilePath = filepath;
                         this.RawSource = System.IO.File.ReadAllText(filepath);
                         TxtLog.Debug($"json:,{this.RawSource}");
                     }
                     catch (Exception ex)
                     {
-                        EventLogHelper.LogEvent(0xBF, System.Diagnostics.EventLogEntryType.Information, $"MIAT READ FILE ERROR: {ex.Message}\r\n{ex.StackTrace}");
+                        EventLogHelper.LogEvent(191, System.Diagnostics.EventLogEntryType.Information, $"MIAT READ FILE ERROR: {ex.Message}\r\n{ex.StackTrace}");
                     }
                 }
                 else

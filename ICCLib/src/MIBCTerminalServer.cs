@@ -74,8 +74,7 @@ namespace ICCLib
             terminaliccflows[terminal.ID].bunker = bunker;
             terminaliccqueues[terminal.ID] = new ICCQueue($"mibc.{terminal.ID}", terminaliccflows[terminal.ID]);
             terminaliccqueues[terminal.ID].Start();
-            var flow = new ICCGERTECMIBCFlow(terminal, lanbefen, terminaliccqueues[terminal.ID]);
-            return flow;
+            return new ICCGERTECMIBCFlow(terminal, lanbefen, terminaliccqueues[terminal.ID]);
         }
 
         public override bool DestroyTerminalFlow(ValroDor.GERTECMT720 terminal)

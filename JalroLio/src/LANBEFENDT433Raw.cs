@@ -114,7 +114,7 @@ namespace JalroLio
                 throw new System.Exception($"ERROR ON LOADING DLL: {Marshal.GetLastWin32Error()}\n" + pathToDll);
             }
 
-            EventLogHelper.LogEvent(700, EventLogEntryType.Information, $"LOADED DLL\n" + pathToDll);
+            EventLogHelper.LogEvent(700, EventLogEntryType.Information, "LOADED DLL\n" + pathToDll);
 
             // An export that is missing yields a zero address, and GetDelegateForFunctionPointer
             // rejects a zero pointer with an exception, so one missing name aborts the whole

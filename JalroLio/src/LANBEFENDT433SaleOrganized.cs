@@ -73,8 +73,7 @@ namespace JalroLio
             }
             lock (salesstack[bico])
             {
-                var ret = salesstack[bico].TryPeek(out sale);
-                return ret;
+                return salesstack[bico].TryPeek(out sale);
             }
         }
 
@@ -173,7 +172,7 @@ namespace JalroLio
 
                 // The file goes in a Work subfolder beside the entry assembly; if that folder is
                 // absent, the writer throws and Save returns false.
-                string fullFilePath = $"{workingDirectory}\\{"Work\\work.mibc.sales.json"}";
+                string fullFilePath = $"{workingDirectory}\\Work\\work.mibc.sales.json";
                 File.WriteAllText(fullFilePath, JsonConvert.SerializeObject(this, Formatting.Indented));
                 return true;
             }
@@ -194,7 +193,7 @@ namespace JalroLio
             List<GetSalePAFResult> result = new List<GetSalePAFResult>();
             // A negative interval returns an empty list; zero releases every sale older than now.
             if (sendexpiredinterval < 0) return result;
-            EventLogHelper.DebugLogEvent(10, 4020, System.Diagnostics.EventLogEntryType.Information, $"ENTROU");
+            EventLogHelper.DebugLogEvent(10, 4020, System.Diagnostics.EventLogEntryType.Information, "ENTROU");
             GetSalePAFResult sale = null;
             for (int i = 0; i < 500; i++)
             {
@@ -251,20 +250,19 @@ namespace JalroLio
                 string filePath = Assembly.GetEntryAssembly().Location;
                 string workingDirectory = Path.GetDirectoryName(filePath);
 
-                string fullFilePath= $"{workingDirectory}\\{"Work\\work.mibc.sales.json"}";
+                string fullFilePath= $"{workingDirectory}\\Work\\work.mibc.sales.json";
 
                 if (!File.Exists(fullFilePath))
                 {
                     result = new LANBEFENDT433SaleOrganized();
-                    EventLogHelper.LogEvent(4000, System.Diagnostics.EventLogEntryType.Information, $"Arquivo de Vendas MIBC não encontrado. Criando objeto em memória...");
+                    EventLogHelper.LogEvent(4000, System.Diagnostics.EventLogEntryType.Information, "Arquivo de Vendas MIBC não encontrado. Criando objeto em memória...");
                 }
                 else
                 {
                     StreamReader t = new StreamReader(fullFilePath);
                     string jsonFromFile = t.ReadToEnd();
                     t.Close();
-                    LANBEFENDT433SaleOrganizedArr jsonArr;
-                    jsonArr = JsonConvert.DeserializeObject<LANBEFENDT433SaleOrganizedArr>(jsonFromFile);
+                    LANBEFENDT433SaleOrganizedArr jsonArr = JsonConvert.DeserializeObject<LANBEFENDT433SaleOrganizedArr>(jsonFromFile);
 
                     result = new LANBEFENDT433SaleOrganized();
                     for (int i = 0; i < 500; i++)

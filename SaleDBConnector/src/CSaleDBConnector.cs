@@ -35,9 +35,8 @@ namespace SaleDBConnector
             {
                 // Placeholders are numbered out of order, so user id is {2}, password {3} and
                 // database {1}, matching the argument order Server, Database, Username, Password.
-                String cs = String.Format("server={0};user id={2}; password={3}; database={1}; pooling=false; Encrypt=false",
+                return String.Format("server={0};user id={2}; password={3}; database={1}; pooling=false; Encrypt=false",
                         this.Server, this.Database, this.Username, this.Password);
-                return cs;
             }
         }
 

@@ -68,15 +68,13 @@ namespace SaleDBConnector
             // Templates\sale.xml is missing there.
             this.executablePath = Assembly.GetEntryAssembly().Location;
             this.basedir = Path.GetDirectoryName(executablePath);
-            this.templatesdir = String.Format("{0}\\{1}", this.basedir, "Templates"); ;
+            this.templatesdir = String.Format("{0}\\{1}", this.basedir, "Templates");
             this.saletemplatepath = String.Format("{0}\\{1}", this.templatesdir, "sale.xml");
 
 
             StreamReader saletemplatefile = new StreamReader(this.saletemplatepath);
-            String sl = saletemplatefile.ReadToEnd();
+            this.saletemplate = saletemplatefile.ReadToEnd();
             saletemplatefile.Close();
-
-            this.saletemplate = sl;
 
             this.saledb = new CSaleDBConnector(server, database, username, password);
             this.saledbCliente = new CSaleDBConnector(server, database, username, password);
@@ -104,10 +102,10 @@ namespace SaleDBConnector
             TemporalChangeMemory memory = new TemporalChangeMemory();
             // The starting point is now shifted by a configured number of minutes, so a negative
             // delay also picks up recent sales at startup.
-            memory.last = DateTime.Now.AddMinutes(ObjectUtil.delay_mibdb);
+            memory.last = DateTime.Now.AddMinutes(ObjectUtil.delay_midb);
 
             Boolean activatoten = ObjectUtil.ativatoten;
-            if (ObjectUtil.atictive_debug_dir)
+            if (ObjectUtil.active_debug_dir)
             {
                 TxtLog.Debug(String.Format("ATIVA TOTEN: {0}", ObjectUtil.ativatoten));
             }
@@ -158,7 +156,7 @@ namespace SaleDBConnector
                
             }
 
-            if (ObjectUtil.atictive_debug_dir)
+            if (ObjectUtil.active_debug_dir)
             {
                 TxtLog.Debug(String.Format("QUERY: {0}", query));
                 TxtLog.Debug(String.Format("DATA e HORA : {0}", memory.last.ToString("yyyy-MM-dd HH:mm:ss")));
@@ -206,7 +204,7 @@ namespace SaleDBConnector
                                 String.Format("TICKET DE OFERTA CPF: {0}", cpf)
                                 );
 
-                                if (ObjectUtil.atictive_debug_dir)
+                                if (ObjectUtil.active_debug_dir)
                                 {
                                     TxtLog.Debug(String.Format("TICKET DE OFERTA CPF: {0}", cpf));
                                 }
@@ -239,7 +237,7 @@ namespace SaleDBConnector
                     }
                     catch (Exception e)
                     {
-                        if (ObjectUtil.atictive_debug_dir)
+                        if (ObjectUtil.active_debug_dir)
                         {
                             TxtLog.Debug(String.Format("Erro ao ler vendas da base!\r\nMensagem: {0}\r\nStack Trace:\r\n{1}\r\n",
                            e.Message, e.StackTrace));
@@ -410,7 +408,7 @@ namespace SaleDBConnector
                                         // Log Debug!
                                         String json = JsonConvert.SerializeObject(acao_busca);
 
-                                        if (ObjectUtil.atictive_debug_dir)
+                                        if (ObjectUtil.active_debug_dir)
                                         {
                                             TxtLog.Debug(json);
                                         }

@@ -236,7 +236,7 @@ namespace SysaTo
 		}
 
 		//Estorno Venda Parcial
-		public acao EstornorVendaParcial(string fase, acao_estorno acao_Estorno)
+		public acao EstornarVendaParcial(string fase, acao_estorno acao_Estorno)
 		{
 			return client.EstornaVendaParcial(fase, acao_Estorno, dadosLogin);
 		}

@@ -306,8 +306,7 @@ namespace ValroDor
             char version = mt_version();
             string version_hex = String.Format("{0:X}", (int)version);
             char[] characters = version_hex.ToCharArray();
-            string final = String.Join(".", characters);
-            return final;
+            return String.Join(".", characters);
         }
 
         /// <summary>
@@ -317,7 +316,7 @@ namespace ValroDor
         /// </summary>
         public string[] mt_connectlist_decoded(bool onlypresent = true)
         {
-            var abc = mt_connectlist();
+            TTABSOCK connectlist = mt_connectlist();
 
             // 1020 = 255 * 4, one four-byte IPv4 address per slot.
             byte[] pp = new byte[1020];
@@ -326,7 +325,7 @@ namespace ValroDor
 
             // The ip member is marshalled into unmanaged memory so its raw bytes can be copied out
             // in order.
-            Marshal.StructureToPtr(abc.ip, ptr, true);
+            Marshal.StructureToPtr(connectlist.ip, ptr, true);
 
             Marshal.Copy(ptr, pp, 0, 1020); // Just copy the data to a safe area
 
@@ -340,7 +339,6 @@ namespace ValroDor
                 // bytes are printed in that order as a.b.c.d.
                 int index = i * 4;
                 string ipstring = String.Format("{0}.{1}.{2}.{3}", pp[index], pp[index + 1], pp[index + 2], pp[index + 3]);
-                stringips[i] = ipstring;
 
                 if (!onlypresent || !ipstring.Equals("0.0.0.0"))
                     stringips[i] = ipstring;
@@ -356,9 +354,7 @@ namespace ValroDor
         /// </summary>
         public string mt_inet_ntoa_decoded(UInt32 oip)
         {
-            IntPtr deviceAddr = mt_inet_ntoa(oip);
-            string actual = Marshal.PtrToStringAnsi(deviceAddr);
-            return actual;
+            return Marshal.PtrToStringAnsi(mt_inet_ntoa(oip));
         }
 
         /// <summary>
@@ -366,9 +362,7 @@ namespace ValroDor
         /// </summary>
         public string mt_inet_ntoa_inv_decoded(UInt32 oip)
         {
-            IntPtr deviceAddr = mt_inet_ntoa_inv(oip);
-            string actual = Marshal.PtrToStringAnsi(deviceAddr);
-            return actual;
+            return Marshal.PtrToStringAnsi(mt_inet_ntoa_inv(oip));
         }
 
         /// <summary>
@@ -377,9 +371,7 @@ namespace ValroDor
         /// </summary>
         public string mt_ipfromid_decoded(int ID)
         {
-            IntPtr deviceAddr = mt_ipfromid(ID);
-            string actual = Marshal.PtrToStringAnsi(deviceAddr);
-            return actual;
+            return Marshal.PtrToStringAnsi(mt_ipfromid(ID));
         }
 
         /// <summary>
@@ -494,7 +486,7 @@ namespace ValroDor
             // Event id 800 records a successful load along with the path.
             EventLogHelper.LogEvent(800, EventLogEntryType.Information, "LOADED DLL\n" + pathToDll);
 
-            IntPtr addr = (IntPtr)0;
+            IntPtr addr;
             // An export that is not found gives a zero address. GetDelegateForFunctionPointer
             // throws on a zero pointer, so a library without any one of these names fails the
             // constructor here.

@@ -192,7 +192,7 @@ namespace ICCLib.MIAT
             catch (Exception e)
             {
                 // The error is logged and the walk goes on.
-                EventLogHelper.DebugLogEvent(0xc8, 0x97, System.Diagnostics.EventLogEntryType.Error, e.Message);
+                EventLogHelper.DebugLogEvent(200, 151, System.Diagnostics.EventLogEntryType.Error, e.Message);
             }
 
             if (files != null)
@@ -267,7 +267,7 @@ namespace ICCLib.MIAT
                 catch (Exception e)
                 {
                     // The error is logged and the walk goes on.
-                    EventLogHelper.DebugLogEvent(0xc8, 0x97, System.Diagnostics.EventLogEntryType.Error, e.Message);
+                    EventLogHelper.DebugLogEvent(200, 151, System.Diagnostics.EventLogEntryType.Error, e.Message);
                 }
 
                 if (subDirs != null)
