@@ -248,11 +248,10 @@ namespace ICCClient
                 this.Visible = false;
                 notifyIconIntegrador.ShowBalloonTip(0);
 
-                ICCClientFlow iccclientflow;
-                flow = iccclientflow = new ICCClientFlow(this);
+                flow = new ICCClientFlow(this);
                 // The flow is published to the static ICCQueue before the queue is created below,
                 // so items loaded from the store can find it.
-                ICCQueue.stflow = iccclientflow;
+                ICCQueue.stflow = flow;
 
                 iccSaleWizardPanel1.customerflow = new ICCClientFlowCustomer(this);
                 // The wizard is initialised before its bunker is shared with the modules, so
